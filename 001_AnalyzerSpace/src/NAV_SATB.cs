@@ -1,0 +1,63 @@
+using DataHandlerSpace.DataStructure.Command_Payload;
+using System.Collections.Concurrent;
+
+namespace AnalyzerSpace
+{
+    /// <summary>
+    /// Parses one satellite payload per call and stores it in m_Status keyed by its time-of-week
+    /// string.
+    /// </summary>
+    public class NAV_SATB
+    {
+        public class ValueUnit
+        {
+            public string Value;
+            public string Unit;
+        }
+
+        public Status m_Status = new Status();
+
+        public void Parser(string strPayload)
+        {
+            Utility utility = new Utility();
+            NAV_SATB_Payload Log_NAV_SATB = new NAV_SATB_Payload();
+            Log_NAV_SATB.ParserPayload(strPayload);
+
+
+            m_Status.Position_AddorUpdate(Log_NAV_SATB.iTOW.Value, Log_NAV_SATB);
+
+        }
+
+
+        /// <summary>
+        /// Replaces Status instead of emptying it, so earlier references keep the old data.
+        /// </summary>
+        public void Clear()
+        {
+            m_Status = new Status();
+        }
+
+        public class Status
+        {
+            public ConcurrentDictionary<string, NAV_SATB_Payload> m_cdicNAV_SATB = new ConcurrentDictionary<string, NAV_SATB_Payload>();
+
+            public void Position_AddorUpdate(string strITOW, NAV_SATB_Payload nav_satb)
+            {
+                // A repeated key becomes its first six characters plus "990". Keys shorter than
+                // six characters throw, and later repeats overwrite that one entry.
+                if (m_cdicNAV_SATB.ContainsKey(strITOW))
+                {
+                    strITOW = strITOW.Substring(0, 6) + "990";
+                }
+
+                m_cdicNAV_SATB.AddOrUpdate(strITOW, nav_satb, (key, existingVal) =>
+                {
+                    existingVal = nav_satb;
+                    return existingVal;
+                });
+            }
+
+        }
+
+    }
+}

@@ -1,0 +1,61 @@
+using DataHandlerSpace.DataStructure.Command_Payload;
+using System.Collections.Concurrent;
+
+namespace AnalyzerSpace
+{
+    /// <summary>
+    /// Parses one velocity payload per call and stores it in m_Status keyed by its time-of-week
+    /// string.
+    /// </summary>
+    public class NAV_VELNED
+    {
+        public class ValueUnit
+        {
+            public string Value;
+            public string Unit;
+        }
+
+        public Status m_Status = new Status();
+
+        public void Parser(string strPayload)
+        {
+            Utility utility = new Utility();
+            NAV_VELNED_Payload Log_NAV_VELNED = new NAV_VELNED_Payload();
+            Log_NAV_VELNED.ParserPayload(strPayload);
+
+            m_Status.Position_AddorUpdate(Log_NAV_VELNED.iTOW.Value, Log_NAV_VELNED);
+
+        }
+
+        /// <summary>
+        /// Replaces Status instead of emptying it, so earlier references keep the old data.
+        /// </summary>
+        public void Clear()
+        {
+            m_Status = new Status();
+        }
+
+        public class Status
+        {
+            public ConcurrentDictionary<string, NAV_VELNED_Payload> m_cdicNAV_VELNED = new ConcurrentDictionary<string, NAV_VELNED_Payload>();
+
+            public void Position_AddorUpdate(string strITOW, NAV_VELNED_Payload nav_velned)
+            {
+                // A repeated key becomes its first six characters plus "990". Keys shorter than
+                // six characters throw, and later repeats overwrite that one entry.
+                if (m_cdicNAV_VELNED.ContainsKey(strITOW))
+                {
+                    strITOW = strITOW.Substring(0, 6) + "990";
+                }
+
+                m_cdicNAV_VELNED.AddOrUpdate(strITOW, nav_velned, (key, existingVal) =>
+                {
+                    existingVal = nav_velned;
+                    return existingVal;
+                });
+            }
+
+        }
+
+    }
+}

@@ -1,0 +1,34 @@
+using KernalSpace;
+using DataHandlerSpace;
+
+namespace RunnerSpace
+{
+    public partial class Runner
+    {
+        public class Query_MON_VER : ICommand
+        {
+            private KernelCore m_kernelcore;
+
+            public Query_MON_VER(KernelCore kernelcore)
+            {
+                this.m_kernelcore = kernelcore;
+            }
+
+            // 必須實作 ICommand 的成員 Execute
+            public bool Execute()
+            {
+                // 執行指令
+                this.m_kernelcore.KERNEL_MON_VER();
+
+                // 宣告指令解析完成
+                DataStructure.Instance.commandDataStructure.bParserFinished = true;
+                return true;
+            }
+
+            public bool DisposeOrNot()
+            {
+                return false;
+            }
+        }
+    }
+}
