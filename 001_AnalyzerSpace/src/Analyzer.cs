@@ -4,12 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using DataHandlerSpace.DataSource;
-using DataHandlerSpace.DataStructure.Command_Payload;
-using DataHandlerSpace.Enum;
-using DataHandlerSpace.GPGGA;
-using DataHandlerSpace.PLCS;
-using DataHandlerSpace.Binary;
+using static DataHandlerSpace.DataStructure.Command_Payload;
 using System.IO;
 using System.Device.Location;
 

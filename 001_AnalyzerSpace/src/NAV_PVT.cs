@@ -1,4 +1,3 @@
-using DataHandlerSpace.DataStructure.Command_Payload;
 using System;
 using System.Collections.Concurrent;
 

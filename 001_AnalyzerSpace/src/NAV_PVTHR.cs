@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Concurrent;
-using DataHandlerSpace.DataStructure.Command_Payload;
+using static DataHandlerSpace.DataStructure.Command_Payload;
 
 namespace AnalyzerSpace
 {

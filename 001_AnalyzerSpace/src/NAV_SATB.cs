@@ -1,4 +1,4 @@
-using DataHandlerSpace.DataStructure.Command_Payload;
+using static DataHandlerSpace.DataStructure.Command_Payload;
 using System.Collections.Concurrent;
 
 namespace AnalyzerSpace

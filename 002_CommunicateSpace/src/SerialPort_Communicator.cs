@@ -10,12 +10,6 @@ namespace CommunicateSpace
     {
         #region Private Variable
 
-        #region PCOMM :None = 0 Strong = 1 Normal = 2 Weak = 3
-
-        private PComm pcomm;
-
-        #endregion PCOMM :None = 0 Strong = 1 Normal = 2 Weak = 3
-
         #endregion Private Variable
 
         #region Serial port access
@@ -560,6 +554,10 @@ namespace CommunicateSpace
 
                     m_ComPort.DiscardOutBuffer();
 
+                    // Mono never raises DataReceived, so there a reader runs it while the port is open.
+                    if (Type.GetType("Mono.Runtime") != null)
+                        new System.Threading.Thread(PollComPort) { IsBackground = true }.Start(m_ComPort);
+
                     ErrMsg = "Open() succeed";
 
                     Console.WriteLine(ErrMsg);
@@ -624,6 +622,24 @@ namespace CommunicateSpace
             return false;
         }
         #endregion ComPort Access
+        private void PollComPort(object port)
+        {
+            try
+            {
+                while (((SerialPort)port).IsOpen)
+                {
+                    if (((SerialPort)port).BytesToRead > 0)
+                        ComPort_DataReceived(port, null);
+                    else
+                        System.Threading.Thread.Sleep(5);
+                }
+            }
+            catch (Exception)
+            {
+                // The port was closed while it was read.
+            }
+        }
+
         private void ComPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             // DataReceived runs on a thread-pool thread and can arrive after the port is closed.

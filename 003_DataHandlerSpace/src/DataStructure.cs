@@ -51,7 +51,7 @@ namespace DataHandlerSpace
         /// </summary>
         public class CommandDataStructure
         {
-            public bool bParserFinished { get; set; } // 是否执行完命令
+            public bool bParserFinished { get; set; } = true; // 是否执行完命令
             public string CommandInput { get; set; } // 发送的命令input
             public string CommandOutput { get; set; } // 获取的命令output
             public string CommandClass { get; set; } // 命令的Class

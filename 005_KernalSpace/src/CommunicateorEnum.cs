@@ -1,4 +1,3 @@
-using DataHandler;
 
 namespace KernalSpace
 {
@@ -10,7 +9,7 @@ namespace KernalSpace
         /// <summary>
         /// Value 0, so an unassigned field defaults to serial port.
         /// </summary>
-        SerialPort,          //串口
+        SerialPort_Communicator,          //串口
         Ethernet,            //以太网
     }
 }

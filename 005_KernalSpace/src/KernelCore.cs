@@ -1376,8 +1376,8 @@ namespace KernalSpace
             // The parsed class and ID are saved so that Set_CommandLine_Data can match the reply,
             // or its ACK, to this input.
             m_serialPort_Communicator.m_SendData = new SerialPort_Communicator.SendDataStruct(strHexString);
-            DataStructure.Instance.commandLine.strInputClass = m_serialPort_Communicator.m_SendData.strClass;
-            DataStructure.Instance.commandLine.strInputID = m_serialPort_Communicator.m_SendData.strID;
+            DataStructure.Instance.commandLine.strInputClass = m_serialPort_Communicator.m_SendData.strClass.ToUpper();
+            DataStructure.Instance.commandLine.strInputID = m_serialPort_Communicator.m_SendData.strID.ToUpper();
 
             if (strHexString == "")
             {
@@ -3871,6 +3871,7 @@ namespace KernalSpace
 			{
 
                 DataStructure.Instance.commandDataStructure.CommandOutput = Now_ReceivedData.HexString;
+                ClearCommandLineInput();
 
                 if (kernel_CommandLine_EventArgs != null)
                 {
@@ -3890,6 +3891,7 @@ namespace KernalSpace
                         && tmpID == DataStructure.Instance.commandLine.strInputID)
                     {
                         DataStructure.Instance.commandDataStructure.CommandOutput = Now_ReceivedData.HexString;
+                        ClearCommandLineInput();
 
                         if (kernel_CommandLine_EventArgs != null)
                         {
@@ -3898,12 +3900,17 @@ namespace KernalSpace
                     }
                 }
             }
-            // The saved class and ID are cleared after every checksum-valid frame, whether it
-            // matched or not. Only the first frame after a command line can produce the event.
+            return true;
+        }
+
+        /// <summary>
+        /// The saved class and ID are cleared once the reply (or its ACK) has matched, so frames
+        /// of other messages in between leave them in place.
+        /// </summary>
+        private void ClearCommandLineInput()
+        {
             DataStructure.Instance.commandLine.strInputClass = "";
             DataStructure.Instance.commandLine.strInputID = "";
-
-            return true;
         }
         // Read
         public bool Set_Binary_Data(ReceiveDataStruct Now_ReceivedData)

@@ -1,8 +1,6 @@
 using AnalyzerSpace;
-using AnalyzerSpace.GPGGA;
+using static AnalyzerSpace.GPGGA;
 using DataHandlerSpace;
-using DataHandlerSpace.DataStructure;
-using DataHandlerSpace.DataStructure.Command_Payload;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;

@@ -1,4 +1,4 @@
-using DataHandlerSpace.DataStructure.Command_Payload;
+using static DataHandlerSpace.DataStructure.Command_Payload;
 using RunnerSpace;
 using System;
 using System.Collections.Generic;

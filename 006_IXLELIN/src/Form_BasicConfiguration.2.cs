@@ -1,10 +1,8 @@
-using DataHandler;
 using KermitProtocol;
 using System;
 using System.Reflection;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using Win_Education_TOOLKIT.NTRIP;
 
 namespace IXLELIN
 {

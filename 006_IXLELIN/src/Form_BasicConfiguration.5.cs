@@ -1,5 +1,3 @@
-using Analyzer;
-using KermitMessageProtocol;
 using RunnerSpace;
 using System;
 using System.Net.Sockets;

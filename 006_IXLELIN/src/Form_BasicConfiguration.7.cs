@@ -1,12 +1,8 @@
 using System.Windows.Forms;
 
-using DataHandler;
 using IXLELIN;
-using CManager;
 
 using WeifenLuo.WinFormsUI.Docking;
-using Analyzer;
-using Run;
 using System.Collections.Generic;
 using GMap.NET;
 using GMap.NET.WindowsForms;
@@ -16,13 +12,6 @@ namespace IXLELIN
 {
     public partial class Form_BasicConfiguration : DockContent
     {
-
-        public enum Role
-        {
-            Base,
-            Rover,
-            SensorNode
-        }
 
         public enum PositioningMode
         {

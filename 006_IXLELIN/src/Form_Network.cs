@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DataHandlerSpace.DataStructure;
-using DockUIManageSpace;
-using MessageHandler;
 using RunnerSpace;
 
 namespace IXLELIN

@@ -1,7 +1,4 @@
-using DataHandlerSpace.DataStructure;
-using DataHandlerSpace.DataStructure.Command_Payload;
 using System.Reflection;
-using MessageProcessing;
 using RunnerSpace;
 using System;
 using System.Collections.Generic;
