@@ -323,6 +323,16 @@ namespace IXLELIN
                     checkBox_QZSS_Enable.Checked = false;
                 }
 
+                // checkBox1 is the GLONASS box.
+                if (BCValue.Instance.m_strGLONASS_Enable == "1")
+                {
+                    checkBox1.Checked = true;
+                }
+                else if (BCValue.Instance.m_strGLONASS_Enable == "0")
+                {
+                    checkBox1.Checked = false;
+                }
+
             }
             catch (Exception ex)
             {

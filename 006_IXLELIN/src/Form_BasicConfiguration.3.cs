@@ -752,21 +752,12 @@ namespace IXLELIN
         }
 
         /// <summary>
-        /// The base checkbox drives the rover one; setting checkbox_Rover_SNR.Checked raises its
-        /// own CheckedChanged when the value changes, which also runs Enable_MinCNo_Text.
+        /// The base checkbox leaves the rover one as the receiver reported it.
         /// </summary>
         private void checkBox_Base_SNR_CheckedChanged(object sender, EventArgs e)
         {
             try
             {
-                if (checkBox_Base_SNR.Checked)
-                {
-                    checkBox_Rover_SNR.Checked = true;
-                }
-                else if (!checkBox_Base_SNR.Checked)
-                {
-                    checkBox_Rover_SNR.Checked = false;
-                }
                 Enable_MinCNo_Text();
             }
             catch (Exception Error)

@@ -74,9 +74,8 @@ namespace IXLELIN
                     // When the height cannot be parsed, TryParse leaves dHeight at 0, so a height
                     // of 0 is sent.
                     double.TryParse(BCValue.Instance.m_BasePositionHeight, out dHeight);
-                    // The cast truncates toward zero. For example, "12.345" gives 1234.5, which
-                    // becomes 1234, and "-1.234" gives -123.
-                    iHeightCM = (int)(dHeight * 100);
+                    // Rounded to the nearest cm, so "8.2" (819.99...) goes out as 820.
+                    iHeightCM = (int)Math.Round(dHeight * 100);
                     runner.RUN_SetData_MGA_INI_POS_LLH(BCValue.Instance.m_BasePositionLat, BCValue.Instance.m_BasePositionLon, (iHeightCM).ToString());
 
                     for (int j = 0; j < 10; j++)
@@ -159,9 +158,8 @@ namespace IXLELIN
                     int iHeightMM;
                     double dHeight = 0;
                     double.TryParse(BCValue.Instance.m_BasePositionHeight, out dHeight);
-                    // For example, "1.5" becomes 1500. The cast truncates toward zero in the same
-                    // way as the cm value.
-                    iHeightMM = (int)(dHeight * 1000);
+                    // For example, "1.5" becomes 1500, rounded to the nearest mm as the cm value.
+                    iHeightMM = (int)Math.Round(dHeight * 1000);
                     runner.RUN_SetData_MGA_INI_POSHR_LLH(BCValue.Instance.m_BasePositionLat, BCValue.Instance.m_BasePositionLon, (iHeightMM).ToString());
 
                     for (int j = 0; j < 10; j++)
