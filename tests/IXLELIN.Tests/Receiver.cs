@@ -8,14 +8,14 @@ using Xunit;
 namespace IXLELIN.Tests
 {
     /// <summary>
-    /// The receiver stand-in (stubs/receiver) on a pty linked at /dev/ttyUSB9, connected as the
+    /// The receiver stand-in (stubs/receiver) on a pty linked at /dev/ttyUSB9 (or RECEIVER_TEST_LINK), connected as the
     /// main window connects: a Runner whose Connect opens the line, in GPSmodule.Instance.module.
     /// The test run needs LD_PRELOAD=stubs/ptyfix/ptyfix.so (tests/run sets it).
     /// </summary>
     public sealed class Receiver : IDisposable
     {
-        public const string Link = "/dev/ttyUSB9";
-        public readonly string FilesDir = Path.Combine(Path.GetTempPath(), "receiver-test-files");
+        public static readonly string Link = Environment.GetEnvironmentVariable("RECEIVER_TEST_LINK") ?? "/dev/ttyUSB9";
+        public readonly string FilesDir = Path.Combine(Path.GetTempPath(), "receiver-test-files" + Link.Replace('/', '-'));
         public readonly Runner Runner = new Runner();
         private readonly Process m_Process;
 
