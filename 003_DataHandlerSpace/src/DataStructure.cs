@@ -388,12 +388,12 @@ namespace DataHandlerSpace
                     Array.Reverse(bPayload);
                     strSection = BitConverter.ToString(bPayload).Replace("-", string.Empty);
 
-                    // The scaled result is cast back to uint, so fractional parts are truncated.
-                    // Example: a raw value of 150 with a scaling of 0.01 gives "1".
+                    // The scaled result keeps its fraction. Example: a raw value of 150 with a
+                    // scaling of 0.01 gives "1.5".
                     if (strFormat == "U")
                     {
                         uint value = Convert.ToUInt32(strSection, 16);
-                        valueUnit.Value = ((uint)(value * dScaling)).ToString();
+                        valueUnit.Value = (value * dScaling).ToString();
                         valueUnit.Unit = strUnit;
                         return valueUnit;
                     }
@@ -423,12 +423,12 @@ namespace DataHandlerSpace
                         valueUnit.Unit = strUnit;
                         return valueUnit;
                     }
-                    // Signed 32-bit value. Convert.ToInt32 from hex treats "FFFFFFFF" as -1. The
-                    // scaled result is truncated to an int.
+                    // Signed value of nNumber bytes, sign-extended from its top bit, so "F6" gives
+                    // -10. The scaled result keeps its fraction.
                     if (strFormat == "I")
                     {
-                        int value = Convert.ToInt32(strSection, 16);
-                        valueUnit.Value = ((int)(value * dScaling)).ToString();
+                        int value = Convert.ToInt32(strSection, 16) << (32 - nNumber * 8) >> (32 - nNumber * 8);
+                        valueUnit.Value = (value * dScaling).ToString();
                         valueUnit.Unit = strUnit;
                         return valueUnit;
                     }
@@ -664,6 +664,7 @@ namespace DataHandlerSpace
                     int.TryParse(strValue,out value);
                     string Format = "X" + (nNumber * 2).ToString();
                     string HexString = value.ToString(Format);
+                    HexString = HexString.Substring(HexString.Length - nNumber * 2);
                     MergerByte(BData, HexString, ByteOffset, nNumber);
                 }
 
@@ -1398,7 +1399,7 @@ namespace DataHandlerSpace
                     armode.Value = "00";
 
                     merger.MergerByte(bPayload, version.Value, 0, 1);
-                    merger.MergerByte(bPayload, update.Value, 1, 1);
+                    merger.MergerInt(bPayload, update.Value, 1, 1);
                     merger.MergerByte(bPayload, armode.Value, 2, 1);
 
                     // maskrb must still hold the byte string from ParserPayload. MergerBit edits
@@ -1409,9 +1410,10 @@ namespace DataHandlerSpace
                     merger.MergerBit(ref maskrb.Value, sendgga.Value, 3, 1);
 
                     merger.MergerByte(bPayload, maskrb.Value, 3, 1);
-                    merger.MergerByte(bPayload, inrfmt.Value, 4, 1);
-                    merger.MergerByte(bPayload, inbfmt.Value, 5, 1);
-                    merger.MergerByte(bPayload, dgnessMode.Value, 8, 1);
+                    merger.MergerInt(bPayload, inrfmt.Value, 4, 1);
+                    merger.MergerInt(bPayload, inbfmt.Value, 5, 1);
+                    merger.MergerByte(bPayload, navsys.Value, 6, 2);
+                    merger.MergerInt(bPayload, dgnessMode.Value, 8, 1);
                     merger.MergerInt(bPayload, minCNO.Value, 9, 1);
                     merger.MergerInt(bPayload, fixMode.Value, 10, 1);
                     merger.MergerInt(bPayload, minElev.Value, 11, 1);
@@ -1943,7 +1945,7 @@ namespace DataHandlerSpace
                     // Example: raw 0x0A000000 little-endian, that is 10, gives 1E-06 deg.
                     lat = parser.ParserByte(strPayload, 4, 4, "D", "deg", 1.0000 / 10000000);
                     lon = parser.ParserByte(strPayload, 8, 4, "D", "deg", 1.0000 / 10000000);
-                    alt = parser.ParserByte(strPayload, 12, 4, "U", "cm");
+                    alt = parser.ParserByte(strPayload, 12, 4, "I", "cm");
                     bDataRefresh = true;
                 }
                 public void MergerPayload()
@@ -2008,7 +2010,7 @@ namespace DataHandlerSpace
                     // the number.
                     lat = parser.ParserByte(strPayload, 8, 8, "D8", "deg", 100000000);
                     lon = parser.ParserByte(strPayload, 16, 8, "D8", "deg", 100000000);
-                    alt = parser.ParserByte(strPayload, 24, 4, "U", "mm");
+                    alt = parser.ParserByte(strPayload, 24, 4, "I", "mm");
                     bDataRefresh = true;
                 }
                 public void MergerPayload()
@@ -2208,10 +2210,7 @@ namespace DataHandlerSpace
 
                     int nSizeOfEachElement = 32;  //  bytes
                     int nSizeOfEachElementAsASCII = nSizeOfEachElement * 2;
-                    // The count is taken from the whole payload length, not from the part after
-                    // byte 80. Blocks beyond the end fall into ParserByte's range check and come
-                    // back as empty strings.
-                    int nCount = (strPayload.Length / nSizeOfEachElementAsASCII);
+                    int nCount = ((strPayload.Length - 80 * 2) / nSizeOfEachElementAsASCII);
                     for (int i = 0; i < nCount; i++) {
                         int StartIndex = nSizeOfEachElement * i;
                         extension = parser.ParserByte(strPayload, 80 + StartIndex, 32, "U32");
@@ -2275,8 +2274,7 @@ namespace DataHandlerSpace
                     this.m_strPayload = strPayload;
 
                     iTOW = parser.ParserByte(m_strPayload, 0, 4, "U", "ms");
-                    // Signed 32-bit values in units of 1e-7 degrees. "I" truncates the scaled
-                    // result to an int.
+                    // Signed 32-bit values in units of 1e-7 degrees.
                     lon = parser.ParserByte(m_strPayload, 4, 4, "I", "deg", 0.0000001);
                     lat = parser.ParserByte(m_strPayload, 8, 4, "I", "deg", 0.0000001);
                     height = parser.ParserByte(m_strPayload, 12, 4, "I", "mm");
@@ -2326,8 +2324,7 @@ namespace DataHandlerSpace
                     ecefVY = parser.ParserByte(strPayload, 32, 4, "I", "cm/s");
                     ecefVZ = parser.ParserByte(strPayload, 36, 4, "I", "cm/s");
                     sAcc = parser.ParserByte(strPayload, 40, 4, "U", "cm/s");
-                    // pDOP is stored in units of 0.01, and "U" truncates after scaling. Example:
-                    // raw 150 gives "1".
+                    // pDOP is stored in units of 0.01. Example: raw 150 gives "1.5".
                     pDOP = parser.ParserByte(strPayload, 44, 2, "U", "", 0.01);
                     // numSV is byte 47; byte 46 is skipped.
                     numSV = parser.ParserByte(strPayload, 47, 1, "I");
@@ -2375,8 +2372,7 @@ namespace DataHandlerSpace
                     veID = parser.ParserByte(strPayload, 12, 4, "I", "cm/s");
                     speed = parser.ParserByte(strPayload, 16, 4, "U", "cm/s");
                     gSpeed = parser.ParserByte(strPayload, 20, 4, "U", "cm/s");
-                    // Heading is in units of 1e-5 degrees. "I" truncates the scaled value to an
-                    // int.
+                    // Heading is in units of 1e-5 degrees.
                     headin = parser.ParserByte(strPayload, 24, 4, "I", "deg", 0.00001);
                     sAcc = parser.ParserByte(strPayload, 28, 4, "U", "cm/s");
                     cAcc = parser.ParserByte(strPayload, 32, 4, "U", "deg", 0.00001);
@@ -2434,7 +2430,6 @@ namespace DataHandlerSpace
                     fixType = parser.ParserByte(strPayload, 20, 1, "U");
                     fixType2 = parser.ParserByte(strPayload, 21, 1, "U");
                     numSV = parser.ParserByte(strPayload, 23, 1, "U");
-                    // "D" keeps the fractional degrees that "I" would truncate.
                     lon = parser.ParserByte(strPayload, 24, 4, "D", "deg", 0.0000001);
                     lat = parser.ParserByte(strPayload, 28, 4, "D", "deg", 0.0000001);
                     height = parser.ParserByte(strPayload, 32, 4, "I", "mm");
@@ -3272,7 +3267,7 @@ namespace DataHandlerSpace
             }
 
             // NET 4GINF  ==============================
-            //   Expected Run–Time–Ack  0501 3103 CD
+            //   Expected Run–Time–Ack  0501 3102 CC
             //   Expected Run–Time-NACK 0500 3100 CC
             public class NET_4GINF_Payload
             {
@@ -3304,12 +3299,7 @@ namespace DataHandlerSpace
                     {
                         nNum = 0;
                     }
-                    // The list is cleared only when the count is zero; otherwise new entries are
-                    // appended to those from earlier calls.
-                    if (nNum == 0)
-                    {
-                        list_FourGenInfo.Clear();
-                    }
+                    list_FourGenInfo.Clear();
                     for (int i = 0; i < nNum; i++)
                     {
                         // Each entry is 64 bytes from byte 4: a 32-byte key and a 32-byte value,
@@ -3383,7 +3373,7 @@ namespace DataHandlerSpace
                     int nID = 0;
                     int.TryParse(valueUnit_ID.Value, out nID);
                     string strCommondID = nID.ToString("X2");
-                    if (strCommondClass == "31" && strCommondID == "03")
+                    if (strCommondClass == "31" && strCommondID == "02")
                     {
                         if (strClass == "05" && strID == "01")
                         {
@@ -3445,7 +3435,7 @@ namespace DataHandlerSpace
                     int.TryParse(valueUnit_ID.Value, out nID);
                     string strCommondID = nID.ToString("X2");
 
-                    // Reacts to acks for class 31, ID 03, the same pair NET-4GINF checks.
+                    // Reacts to acks for class 31, ID 03.
                     if (strCommondClass == "31" && strCommondID == "03")
                     {
                         if (strClass == "05" && strID == "01")

@@ -2772,8 +2772,6 @@ namespace KernalSpace
                     string strPayloadLength = (nPayloadLength).ToString("x4");
                     string strPayloadLength2 = strPayloadLength.Substring(2, 2) + strPayloadLength.Substring(0, 2);
                     m_sendData = new SerialPort_Communicator.SendDataStruct(strClass, strID, strPayloadLength2);
-                    m_sendData.strPayload = DataStructure.Instance.Payload_Command.Payload_NET_4GREG.strPayload;
-                    m_sendData.MergePayloadintoAll();
                 }
                 m_nInterval = 200;
             }
@@ -3921,8 +3919,7 @@ namespace KernalSpace
             }
 
             // Frames with class and ID not in JudgeCommandName give "" and are ignored.
-            // NAV-STATUS, NAV-VELNED and FIL-DELT are named there but have no case, so they are
-            // ignored too.
+            // FIL-DELT is named there but has no case, so it is ignored too.
             switch (JudgeCommandName(Now_ReceivedData))
             {
                 //Class 05
@@ -4097,6 +4094,12 @@ namespace KernalSpace
                     break;
                 case "NAV-SOL":
                     DataStructure.Instance.Payload_Command.Payload_NAV_SOL.ParserPayload(Now_ReceivedData.strPayload);
+                    break;
+                case "NAV-STATUS":
+                    DataStructure.Instance.Payload_Command.Payload_NAV_STATUS.ParserPayload(Now_ReceivedData.strPayload);
+                    break;
+                case "NAV-VELNED":
+                    DataStructure.Instance.Payload_Command.Payload_NAV_VELNED.ParserPayload(Now_ReceivedData.strPayload);
                     break;
                 case "NAV-PVT":
                     DataStructure.Instance.Payload_Command.Payload_NAV_PVT.ParserPayload(Now_ReceivedData.strPayload);

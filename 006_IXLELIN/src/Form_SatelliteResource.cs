@@ -984,16 +984,11 @@ namespace IXLELIN
 
                 this.m_strPreiTOW = this.m_striTOW;
                 string strTime = "";
-                // iTOW is shown as its first six characters, a dot, then the next three. For
-                // example, "123456789" becomes "123456.789". Fewer than six characters show no
-                // time, and six to eight show only the first six.
-                if ( m_striTOW.Length >= 6)
+                // iTOW is in milliseconds and is shown in seconds. For example, "123456789"
+                // becomes "123456.789" and "5000" becomes "5.000".
+                if ( m_striTOW.Length > 0)
                 {
-                    strTime += m_striTOW.Substring(0, 6);
-                }
-                if ( m_striTOW.Length >= 9)
-                {
-                    strTime += "." + m_striTOW.Substring(6, 3);
+                    strTime = (nNew_tow / 1000).ToString() + "." + (nNew_tow % 1000).ToString("000");
                 }
                 
 
