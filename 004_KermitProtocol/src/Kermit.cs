@@ -9,7 +9,7 @@ namespace KermitProtocol
     public class Kermit
     {
         // Disclaimer: This code works in combination with KermitInterface.dll
-        const string strDllPath = "D:\\SourceCode\\HighPrecisionConsole\\HighPrecisionConsole\\HighPrecisionConsole\\bin\\Debug\\KermitInterface.dll";
+        const string strDllPath = "KermitInterface";
         /// <summary>
         /// Every entry point uses Cdecl; a mismatch with the native exports would corrupt the stack
         /// on each call.

@@ -958,14 +958,15 @@ namespace IXLELIN
                 int iCountPage = m_bindingSource_PageInfo.Count;
 
                 // Clamps the page to the new page count. Example: page 3 of 45 files, 10 deleted,
-                // 35 files left means 2 pages, so page 2 is requested.
+                // 35 files left means 2 pages, so page 2 is requested. The navigator's position is
+                // set (the rebuilt page list starts at page 1), so its text and buttons follow.
                 if (iPageIndex <= iCountPage)
                 {
-                    bindingNavigatorPositionItem.Text = strPageIndex;
+                    m_bindingSource_PageInfo.Position = iPageIndex - 1;
                 }
                 else
                 {
-                    bindingNavigatorPositionItem.Text = strCountPage;
+                    m_bindingSource_PageInfo.Position = iCountPage - 1;
                 }
 
                 m_strPageIndex = bindingNavigatorPositionItem.Text;
