@@ -10,8 +10,8 @@ namespace AnalyzerSpace
     public class NAV_PVT
     {
         /// <summary>
-        /// Holds only the most recently parsed payload. Parser runs on concurrent tasks, so
-        /// MapDataTime2Tow may read a payload from another call.
+        /// The most recently parsed payload, read by MapDataTime2Tow. Parser builds each payload
+        /// in a local, because it runs on concurrent tasks.
         /// </summary>
         DataHandlerSpace.DataStructure.Command_Payload.NAV_PVT_Payload Log_NAV_PVT;
         public Status m_Status = new Status();
@@ -60,9 +60,10 @@ namespace AnalyzerSpace
         {
             Utility _Utility = new Utility();
 
-            Log_NAV_PVT = new DataHandlerSpace.DataStructure.Command_Payload.NAV_PVT_Payload();
-            Log_NAV_PVT.ParserPayload(strPayload);
-            m_Status.Position_AddorUpdate(Log_NAV_PVT.iTOW.Value, Log_NAV_PVT);
+            var payload = new DataHandlerSpace.DataStructure.Command_Payload.NAV_PVT_Payload();
+            payload.ParserPayload(strPayload);
+            m_Status.Position_AddorUpdate(payload.iTOW.Value, payload);
+            Log_NAV_PVT = payload;
         }
         public void MapDataTime2Tow()
         {

@@ -22,11 +22,13 @@ namespace AnalyzerSpace
 
         public void Parser(string strPayload)
         {
-            Log_NAV_PVTHR = new NAV_PVTHR_Payload();
-            Log_NAV_PVTHR.ParserPayload(strPayload);
+            // Built in a local: Parser runs on concurrent tasks, which would share the field.
+            var payload = new NAV_PVTHR_Payload();
+            payload.ParserPayload(strPayload);
             // Key is the payload's iTOW text, so a second message with the same time of week is
             // stored under a rewritten key, not appended.
-            m_Status.Position_AddorUpdate(Log_NAV_PVTHR.iTOW.Value, Log_NAV_PVTHR);
+            m_Status.Position_AddorUpdate(payload.iTOW.Value, payload);
+            Log_NAV_PVTHR = payload;
         }
 
         /// <summary>

@@ -94,8 +94,8 @@ namespace AnalyzerSpace
             return new DateTime(dtDate.Year, dtDate.Month, dtDate.Day, iHour, iMin, iSec);
         }
         /// <summary>
-        /// The fraction is read as a whole number of milliseconds, so "123456.5" gives 5 ms, not
-        /// 500, and a fraction above 999 throws.
+        /// The fraction is a part of a second: "123456.5" and "123456.50" give 500 ms; digits past
+        /// the third are dropped.
         /// </summary>
         public DateTime DateTimeTransfer_MS(DateTime dtDate, string strOriginalTime)
         {
@@ -115,7 +115,7 @@ namespace AnalyzerSpace
             if (!int.TryParse(hour, out iHour)) { iHour = 0; }
             if (!int.TryParse(min, out iMin)) { iMin = 0; }
             if (!int.TryParse(sec, out iSec)) { iSec = 0; }
-            if (!int.TryParse(ms, out iMs)) { iMs = 0; }
+            if (!int.TryParse(ms.PadRight(3, '0').Substring(0, 3), out iMs)) { iMs = 0; }
             return new DateTime(dtDate.Year, dtDate.Month, dtDate.Day, iHour, iMin, iSec,iMs);
         }
 

@@ -431,15 +431,12 @@ namespace IXLELIN
 
         private void GetFieldToTable(object value, CmdPage cmdPage)
         {
-            // A null payload returns before Clear, so that page's table keeps the rows from the
-            // previously clicked point.
-            if (value == null) return;
-
             DataTable dataTable;
             dicDataTable.TryGetValue(cmdPage, out dataTable);
             // Each page owns one DataTable that is reused on every click, so it is emptied before
-            // being refilled.
+            // being refilled; a point without this message leaves it empty.
             dataTable.Clear();
+            if (value == null) return;
 
             Type type = value.GetType();
             // Reflection sees public fields only, not properties. Only ValueUnit fields and the
@@ -522,11 +519,11 @@ namespace IXLELIN
         {
             Status status = m_gps_Data.gpgga.m_Status;
 
-            if (status.m_dicPosition.Count > 0)
+            if (status.m_dicPosition_WithoutInvalid.Count > 0)
             {
-                // The map centres on the first entry of m_dicPosition. With no positions, the
-                // previous centre is kept.
-                gMapControl1.Position = new PointLatLng(status.m_dicPosition.First().Value.dLat, status.m_dicPosition.First().Value.dLon);
+                // The map centres on the first position with a fix, the first marker. With none,
+                // the previous centre is kept.
+                gMapControl1.Position = new PointLatLng(status.m_dicPosition_WithoutInvalid.First().Value.dLat, status.m_dicPosition_WithoutInvalid.First().Value.dLon);
             }
 
             // 19 stays under the zoom-20 limit checked in gMapControl1_OnMapZoomChanged, so real

@@ -581,7 +581,7 @@ namespace IXLELIN
                     // Values are in metres and shown in millimetres; with the "#0000.0000" format
                     // 0.0123 becomes "0012.3000(mm)".
                     dr["Value"] = (((KeyValuePair<DateTime, double>)obj).Value*1000).ToString("#0000.0000")+"(mm)";
-                    dr["Time"] = ((KeyValuePair<DateTime, double>)obj).Key.ToString("hhmmss.fff");
+                    dr["Time"] = ((KeyValuePair<DateTime, double>)obj).Key.ToString("HHmmss.fff");
                     dt.Rows.Add(dr);
                 }
                 else if (obj is KeyValuePair<DateTime, double>[])
@@ -593,7 +593,7 @@ namespace IXLELIN
                         // Array entries are numbered from 1, so index 0 is labelled Top1.
                         dr["Field"] = "Error Dist. Top" + (i + 1).ToString();
                         dr["Value"] = (kp.Value*1000).ToString("#0000.0000") + "(mm)";
-                        dr["Time"] = kp.Key.ToString("hhmmss.fff");
+                        dr["Time"] = kp.Key.ToString("HHmmss.fff");
                         dt.Rows.Add(dr);
                     }
                 }
