@@ -37,7 +37,7 @@ namespace IXLELIN
             }
             dic_GNSSID.Add("0", "G");
             dic_GNSSID.Add("1", "S");
-            dic_GNSSID.Add("2", "O");
+            dic_GNSSID.Add("2", "E");
             dic_GNSSID.Add("3", "B");
             dic_GNSSID.Add("5", "Q");
             dic_GNSSID.Add("6", "N");
@@ -105,12 +105,10 @@ namespace IXLELIN
             }
             for (i = 0; i < dataSize; i++)
             {
-                int cno_Max = 4;
                 int cno = 0;
                 int.TryParse(list_SatelliteHistogram[i].cno, out cno);
-                // Integer division by 4 truncates: a parsed cno of 42 plots as 10, and 3 plots as
-                // 0. An unparsable cno also plots as 0.
-                string cno_str = ((cno / cno_Max)).ToString();
+                // The bar height is cno in dBHz; an unparsable cno plots as 0.
+                string cno_str = cno.ToString();
                 chart_Satellite.Series["cno"].Points.AddXY("", cno_str);
 
                 string vsat = list_SatelliteHistogram[i].vsat;

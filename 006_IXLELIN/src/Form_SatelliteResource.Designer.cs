@@ -265,8 +265,8 @@ namespace IXLELIN
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(843, 577);
-            this.Controls.Add(this.tableLayoutPanel_Satellite);
             this.Controls.Add(this.panel_EnableCommand);
+            this.Controls.Add(this.tableLayoutPanel_Satellite);
             this.Name = "Form_SatelliteResource";
             this.Text = "Satellite Info";
             this.Activated += new System.EventHandler(this.Form_SatelliteResource_Activated);

@@ -1019,14 +1019,11 @@ namespace IXLELIN
 
                 for (int i = 0; i < this.list_Rover_L1_SatelliteHistogram.Count; i++)
                 {
-                    int nWidth = 4;
                     int nDataIndex = 0;
                     int.TryParse(this.list_Rover_L1_SatelliteHistogram[i].cno, out nDataIndex);
-                    // The bar height is cno divided by 4 with integer division, not cno itself.
-                    // For example, "45" plots as 11 and "3" plots as 0. TryParse leaves nDataIndex
-                    // at 0 when cno is null, empty or not a number, so such a satellite gets a
-                    // zero-height bar.
-                    string strIndex = (nDataIndex / nWidth).ToString();
+                    // The bar height is cno in dBHz. TryParse leaves nDataIndex at 0 when cno is
+                    // null, empty or not a number, so such a satellite gets a zero-height bar.
+                    string strIndex = nDataIndex.ToString();
                     this.chart_Rover_Satellite.Series[m_strRover_L1_CNO_Series].Points.AddXY("", strIndex);
 
                     string vsat = this.list_Rover_L1_SatelliteHistogram[i].vsat;
@@ -1119,11 +1116,9 @@ namespace IXLELIN
                 // dashed.
                 for (int i = 0; i < this.list_Rover_L2_SatelliteHistogram.Count; i++)
                 {
-                    int nWidth = 4;
-
                     int nDataIndex = 0;
                     int.TryParse(this.list_Rover_L2_SatelliteHistogram[i].cno, out nDataIndex);
-                    string strIndex = (nDataIndex / nWidth).ToString();
+                    string strIndex = nDataIndex.ToString();
                     this.chart_Rover_Satellite.Series[m_strRover_L2_CNO_Series].Points.AddXY("", strIndex);
 
                     string vsat = this.list_Rover_L2_SatelliteHistogram[i].vsat;
@@ -1206,11 +1201,9 @@ namespace IXLELIN
                 // dotted.
                 for (int i = 0; i < this.list_Rover_L5_SatelliteHistogram.Count; i++)
                 {
-                    int nWidth = 4;
-
                     int nDataIndex = 0;
                     int.TryParse(this.list_Rover_L5_SatelliteHistogram[i].cno, out nDataIndex);
-                    string strIndex = (nDataIndex / nWidth).ToString();
+                    string strIndex = nDataIndex.ToString();
                     this.chart_Rover_Satellite.Series[m_strRover_L5_CNO_Series].Points.AddXY("", strIndex);
 
                     string vsat = this.list_Rover_L5_SatelliteHistogram[i].vsat;
@@ -1292,10 +1285,9 @@ namespace IXLELIN
                 int i = 0;
                 for (i =0; i < nCount; i++)
                 {
-                    int nWidth = 4;
                     int nDataIndex = 0;
                     int.TryParse(this.list_Base_L1_SatelliteHistogram[i].cno, out nDataIndex);
-                    string strIndex = (nDataIndex / nWidth).ToString();
+                    string strIndex = nDataIndex.ToString();
                     this.chart_Base_Satellite.Series[m_strBase_L1_CNO_Series].Points.AddXY("", strIndex);
 
                     if (this.m_SatelliteFrequency == SatelliteFrequency.L1)
@@ -1331,10 +1323,9 @@ namespace IXLELIN
 
                 for (int i = 0; i < nCount; i++)
                 {
-                    int nWidth = 4;
                     int nDataIndex = 0;
                     int.TryParse(this.list_Base_L2_SatelliteHistogram[i].cno, out nDataIndex);
-                    string strIndex = (nDataIndex / nWidth).ToString();
+                    string strIndex = nDataIndex.ToString();
                     this.chart_Base_Satellite.Series[m_strBase_L2_CNO_Series].Points.AddXY("", strIndex);
 
                     // Base bars have no status colours. The selected band is filled sky blue and
@@ -1374,10 +1365,9 @@ namespace IXLELIN
 
                 for (int i = 0; i < nCount; i++)
                 {
-                    int nWidth = 4;
                     int nDataIndex = 0;
                     int.TryParse(this.list_Base_L5_SatelliteHistogram[i].cno, out nDataIndex);
-                    string strIndex = (nDataIndex / nWidth).ToString();
+                    string strIndex = nDataIndex.ToString();
                     this.chart_Base_Satellite.Series[m_strBase_L5_CNO_Series].Points.AddXY("", strIndex);
 
                     if (this.m_SatelliteFrequency == SatelliteFrequency.L5)
