@@ -932,7 +932,6 @@ namespace IXLELIN
             this.label_NetworkVia.Dock = System.Windows.Forms.DockStyle.Top;
             this.label_NetworkVia.Font = new System.Drawing.Font("新細明體", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.label_NetworkVia.Location = new System.Drawing.Point(5, 5);
-            this.label_NetworkVia.MinimumSize = new System.Drawing.Size(5, 5);
             this.label_NetworkVia.Name = "label_NetworkVia";
             this.label_NetworkVia.Size = new System.Drawing.Size(251, 24);
             this.label_NetworkVia.TabIndex = 0;
