@@ -704,10 +704,9 @@ namespace CommunicateSpace
             try
             {
                 // Clearing the input first means any reply read afterwards belongs to this request
-                // and not to an earlier one.
+                // and not to an earlier one. The output is kept: the previous command may not be
+                // sent out yet.
                 m_ComPort.DiscardInBuffer();
-
-                m_ComPort.DiscardOutBuffer();
 
                 m_ComPort.Write(this.m_SendData.BData, 0, this.m_SendData.BData.Length);
 

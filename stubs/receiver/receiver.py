@@ -59,8 +59,9 @@ def rtkadv_default(satr_satb=True):
     bits = ["SOL", "STATUS", "VELNED", "PVT", "GGA", "PVTHR"] + (["SATR", "SATB"] if satr_satb else [])
     autocmd = sum(1 << AUTOCMD[b] for b in bits)
     # ver, update, armode, maskrb(snrrover|snrbase), inrfmt, inbfmt, navsys (GPS SBAS GLO GAL QZSS BDS),
-    # dgnssMode, minCNO, fixMode, minElev, baselen, basesig, autocmd, autocycle
-    return struct.pack("<BBBBBBHBBBbIIII", 1, 10, 0, 0x03, 0, 0, 0x3F, 3, 35, 6, 10, 0, 0, autocmd, 1)
+    # dgnssMode, minCNO, fixMode, minElev, baselen, basesig, autocmd, autocycle; update is the
+    # index of the Configuration window's rate list (0 = 1 Hz)
+    return struct.pack("<BBBBBBHBBBbIIII", 1, 0, 0, 0x03, 0, 0, 0x3F, 3, 35, 6, 10, 0, 0, autocmd, 1)
 
 def rtkio_default():
     iotype = 7 | (6 << 3)            # input NTRIP (7), output caster (6), codes as the form uses them
