@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using AnalyzerSpace;
@@ -55,12 +54,6 @@ namespace IXLELIN.Tests
             File.SetLastWriteTimeUtc(path, Day.AddHours(12));
             return path;
         }
-
-        public static object Call(object o, string name, params object[] args) =>
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-
-        public static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
     public class AnalyzeTests
@@ -153,11 +146,11 @@ namespace IXLELIN.Tests
             Form_Analyze form = new Form_Analyze();
             // As button_Load_Click does after the file dialog.
             Analyzer.Instance.OpenSingleFile(path);
-            Logs.Call(form, "GetGPSData");
-            Logs.Call(form, "ClearMap");
-            Logs.Call(form, "DrawPolyline");
-            Logs.Call(form, "DrawPoints");
-            Logs.Call(form, "SetMap");
+            Reflect.Call(form, "GetGPSData");
+            Reflect.Call(form, "ClearMap");
+            Reflect.Call(form, "DrawPolyline");
+            Reflect.Call(form, "DrawPoints");
+            Reflect.Call(form, "SetMap");
             return form;
         }
 
@@ -166,7 +159,7 @@ namespace IXLELIN.Tests
         {
             using (Form_Analyze form = LoadForm())
             {
-                GMap.NET.PointLatLng centre = Logs.Field<GMapControl>(form, "gMapControl1").Position;
+                GMap.NET.PointLatLng centre = Reflect.Field<GMapControl>(form, "gMapControl1").Position;
                 Assert.Equal(25.064, centre.Lat, 6);
                 Assert.Equal(121.704, centre.Lng, 6);
             }
@@ -177,13 +170,13 @@ namespace IXLELIN.Tests
         {
             using (Form_Analyze form = LoadForm())
             {
-                var markers = Logs.Field<GMapOverlay>(form, "markers").Markers;
-                Func<string, DataTable> tab = name => (DataTable)Logs.Field<DataGridView>(form, "dataGridView_" + name).DataSource;
+                var markers = Reflect.Field<GMapOverlay>(form, "markers").Markers;
+                Func<string, DataTable> tab = name => (DataTable)Reflect.Field<DataGridView>(form, "dataGridView_" + name).DataSource;
 
-                Logs.Call(form, "gMapControl1_OnMarkerClick", markers[0], null);
+                Reflect.Call(form, "gMapControl1_OnMarkerClick", markers[0], null);
                 Assert.All(new[] { "NAV_PVT", "NAV_STATUS", "NAV_SATB" }, name => Assert.NotEmpty(tab(name).Rows));
 
-                Logs.Call(form, "gMapControl1_OnMarkerClick", markers[1], null);
+                Reflect.Call(form, "gMapControl1_OnMarkerClick", markers[1], null);
                 Assert.All(new[] { "NAV_PVT", "NAV_STATUS", "NAV_SATB" }, name => Assert.Empty(tab(name).Rows));
             }
         }

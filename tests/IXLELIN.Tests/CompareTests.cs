@@ -57,9 +57,9 @@ namespace IXLELIN.Tests
             using (Form_Compare form = new Form_Compare())
             {
                 CompareTwoLogs();
-                Logs.Call(form, "SetDataGridView");
+                Reflect.Call(form, "SetDataGridView");
 
-                DataTable table = (DataTable)Logs.Field<DataGridView>(form, "dataGridView_Horizontal").DataSource;
+                DataTable table = (DataTable)Reflect.Field<DataGridView>(form, "dataGridView_Horizontal").DataSource;
                 DataRow max = table.Rows.Cast<DataRow>().Single(r => (string)r["Field"] == "Max Value");
                 DataRow top1 = table.Rows.Cast<DataRow>().Single(r => (string)r["Field"] == "Error Dist. Top1");
                 Assert.Equal("150002.000", max["Time"]);

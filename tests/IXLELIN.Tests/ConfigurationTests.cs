@@ -36,19 +36,16 @@ namespace IXLELIN.Tests
                 fields[i].SetValue(BCValue.Instance, m_BCValues[i]);
         }
 
-        private static T Get<T>(object form, string strField) =>
-            (T)form.GetType().GetField(strField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         /// <summary>Runs the window's messages (the replies reach it through Invoke) until the condition holds.</summary>
-        private static bool Pump(Func<bool> condition, int nMilliseconds = 70000) =>
-            Receiver.WaitFor(() => { Application.DoEvents(); return condition(); }, nMilliseconds);
+        private static bool Pump(Func<bool> condition, int nMilliseconds = 70000) => Receiver.Pump(condition, nMilliseconds);
 
         /// <summary>Shows the window and waits until its read of the receiver has enabled Apply.</summary>
         private static T Open<T>(string strApply) where T : Form, new()
         {
             T form = new T();
             form.Show();
-            Assert.True(Pump(() => Get<Button>(form, strApply).Enabled));
+            Assert.True(Pump(() => Reflect.Field<Button>(form, strApply).Enabled));
             return form;
         }
 
@@ -59,7 +56,7 @@ namespace IXLELIN.Tests
         private static Form_BasicConfiguration OpenConfiguration()
         {
             Form_BasicConfiguration form = Open<Form_BasicConfiguration>("button_Apply_Config");
-            Assert.True(Pump(() => Get<bool>(form, "m_bGetDataSucceed_CFG_ROL") && Get<bool>(form, "m_bGetDataSucceed_MGA_INI_POSHR_LLH")));
+            Assert.True(Pump(() => Reflect.Field<bool>(form, "m_bGetDataSucceed_CFG_ROL") && Reflect.Field<bool>(form, "m_bGetDataSucceed_MGA_INI_POSHR_LLH")));
             return form;
         }
 
@@ -112,21 +109,21 @@ namespace IXLELIN.Tests
             Form_BasicConfiguration form = OpenConfiguration();
             try
             {
-                Func<string, string> text = strField => Get<TextBox>(form, strField).Text;
-                Assert.True(Get<RadioButton>(form, "radioButton_Rover").Checked);
+                Func<string, string> text = strField => Reflect.Field<TextBox>(form, strField).Text;
+                Assert.True(Reflect.Field<RadioButton>(form, "radioButton_Rover").Checked);
                 Assert.Equal(new[] { "24.7805123", "120.9960456", "30", "203.0.113.20", "2101", "BASE_A", "base01" },
                     new[] { "textBox_Base_BasePosition_Lat", "textBox_Base_BasePosition_Lon", "textBox_Base_BasePosition_Height",
                         "textBox_Base_Post0_Address", "textBox_Base_Post0_Port", "textBox_Base_Post0_MountPoint", "textBox_Base_Post0_UserName" }.Select(text));
 
-                Get<RadioButton>(form, "radioButton_Base").PerformClick();
-                Get<ComboBox>(form, "comboBox_Base_BasePosition_Source").SelectedIndex = 0;     // LLH
-                Get<TextBox>(form, "textBox_Base_BasePosition_Lat").Text = "24.1234567";
-                Get<TextBox>(form, "textBox_Base_BasePosition_Lon").Text = "121.7654321";
-                Get<TextBox>(form, "textBox_Base_BasePosition_Height").Text = "8.2";
-                Get<TextBox>(form, "textBox_Base_Post0_MountPoint").Text = "MP_B";
-                TextBox address = Get<TextBox>(form, "textBox_Base_Post0_Address");
-                RichTextBox message = Get<RichTextBox>(form, "richTextBox_ConfigMessage");
-                Button apply = Get<Button>(form, "button_Apply_Config");
+                Reflect.Field<RadioButton>(form, "radioButton_Base").PerformClick();
+                Reflect.Field<ComboBox>(form, "comboBox_Base_BasePosition_Source").SelectedIndex = 0;     // LLH
+                Reflect.Field<TextBox>(form, "textBox_Base_BasePosition_Lat").Text = "24.1234567";
+                Reflect.Field<TextBox>(form, "textBox_Base_BasePosition_Lon").Text = "121.7654321";
+                Reflect.Field<TextBox>(form, "textBox_Base_BasePosition_Height").Text = "8.2";
+                Reflect.Field<TextBox>(form, "textBox_Base_Post0_MountPoint").Text = "MP_B";
+                TextBox address = Reflect.Field<TextBox>(form, "textBox_Base_Post0_Address");
+                RichTextBox message = Reflect.Field<RichTextBox>(form, "richTextBox_ConfigMessage");
+                Button apply = Reflect.Field<Button>(form, "button_Apply_Config");
 
                 address.Text = "203.0.113";
                 Assert.Null(ClickApply(apply));
@@ -143,8 +140,8 @@ namespace IXLELIN.Tests
                 form.Close();
 
                 form = OpenConfiguration();
-                Assert.True(Get<RadioButton>(form, "radioButton_Base").Checked);
-                Assert.Equal(0, Get<ComboBox>(form, "comboBox_Base_BasePosition_Source").SelectedIndex);
+                Assert.True(Reflect.Field<RadioButton>(form, "radioButton_Base").Checked);
+                Assert.Equal(0, Reflect.Field<ComboBox>(form, "comboBox_Base_BasePosition_Source").SelectedIndex);
                 Assert.Equal(new[] { "24.1234567", "121.7654321", "8.2", "MP_B" },
                     new[] { "textBox_Base_BasePosition_Lat", "textBox_Base_BasePosition_Lon", "textBox_Base_BasePosition_Height",
                         "textBox_Base_Post0_MountPoint" }.Select(text));
@@ -166,14 +163,14 @@ namespace IXLELIN.Tests
             Form_DeviceCenter form = Open<Form_DeviceCenter>("button_Apply");
             try
             {
-                TextBox address = Get<TextBox>(form, "textBox_DeviceCenter_Address");
-                Button apply = Get<Button>(form, "button_Apply");
+                TextBox address = Reflect.Field<TextBox>(form, "textBox_DeviceCenter_Address");
+                Button apply = Reflect.Field<Button>(form, "button_Apply");
                 Assert.Equal("192.168.1.10", address.Text);
 
                 address.Text = "10.20.30";
                 Assert.Null(ClickApply(apply));
                 Assert.Equal(Color.Red, address.BackColor);
-                Assert.StartsWith("<<Warning>>", Get<RichTextBox>(form, "richTextBox_ConfigMessage").Text);
+                Assert.StartsWith("<<Warning>>", Reflect.Field<RichTextBox>(form, "richTextBox_ConfigMessage").Text);
                 Assert.Equal(0, nAcks);
 
                 address.Text = "10.20.30.40";
@@ -182,7 +179,7 @@ namespace IXLELIN.Tests
                 form.Close();
 
                 form = Open<Form_DeviceCenter>("button_Apply");
-                Assert.Equal("10.20.30.40", Get<TextBox>(form, "textBox_DeviceCenter_Address").Text);
+                Assert.Equal("10.20.30.40", Reflect.Field<TextBox>(form, "textBox_DeviceCenter_Address").Text);
             }
             finally
             {
@@ -228,8 +225,8 @@ namespace IXLELIN.Tests
         {
             AfterRtkadvReply(0x02, 0x3F, form =>
             {
-                Assert.True(Get<CheckBox>(form, "checkBox_Base_SNR").Checked);
-                Assert.False(Get<CheckBox>(form, "checkBox_Rover_SNR").Checked);
+                Assert.True(Reflect.Field<CheckBox>(form, "checkBox_Base_SNR").Checked);
+                Assert.False(Reflect.Field<CheckBox>(form, "checkBox_Rover_SNR").Checked);
             });
         }
 
@@ -238,8 +235,8 @@ namespace IXLELIN.Tests
         {
             AfterRtkadvReply(0x00, 0x04, form =>
             {
-                Assert.True(Get<CheckBox>(form, "checkBox1").Checked);
-                Assert.False(Get<CheckBox>(form, "checkBox_GPS_Enable").Checked);
+                Assert.True(Reflect.Field<CheckBox>(form, "checkBox1").Checked);
+                Assert.False(Reflect.Field<CheckBox>(form, "checkBox_GPS_Enable").Checked);
             });
         }
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace IXLELIN.Tests
 {
@@ -15,5 +16,15 @@ namespace IXLELIN.Tests
             frame.Add(b);
             return frame;
         }
+    }
+
+    /// <summary>Reaches a form's private members, as its own event handlers do.</summary>
+    static class Reflect
+    {
+        public static object Call(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+
+        public static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 }

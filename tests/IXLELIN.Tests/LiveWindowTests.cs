@@ -3,7 +3,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -33,11 +32,8 @@ namespace IXLELIN.Tests
             m_Main = FormDataSingleton.Instance.form_Main_DockPanel;
         }
 
-        private static bool Pump(Func<bool> condition, int nMilliseconds = 8000) =>
-            Receiver.WaitFor(() => { Application.DoEvents(); return condition(); }, nMilliseconds);
+        private static bool Pump(Func<bool> condition, int nMilliseconds = 8000) => Receiver.Pump(condition, nMilliseconds);
 
-        private static T Get<T>(object form, string strField) =>
-            (T)form.GetType().GetField(strField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         /// <summary>Satellites as the charts label them: ID/C/N0/elevation/azimuth, of one band (null: all).</summary>
         private static string Sats(IEnumerable<DataHandlerSpace.DataStructure.Command_Payload.NAV_SATR_Payload.SatelliteData> list, string strFreq) =>
@@ -69,12 +65,12 @@ namespace IXLELIN.Tests
             m_Main.ContinueRunning();
             try
             {
-                Label name = Get<Label>(form, "label_Input1_PhysicalName");
-                TextBox bytes = Get<TextBox>(form, "textBox_Input1_RxBytes");
+                Label name = Reflect.Field<Label>(form, "label_Input1_PhysicalName");
+                TextBox bytes = Reflect.Field<TextBox>(form, "textBox_Input1_RxBytes");
                 Assert.True(Pump(() => name.Text == "GNSS1" && sent.Contains(bytes.Text)));
                 long nFirst = long.Parse(bytes.Text);
                 Assert.True(Pump(() => long.Parse(bytes.Text) > nFirst && sent.Contains(bytes.Text)));
-                Assert.Equal("UART-2", Get<Label>(form, "label_Output1_PhysicalName").Text);
+                Assert.Equal("UART-2", Reflect.Field<Label>(form, "label_Output1_PhysicalName").Text);
             }
             finally
             {
@@ -108,21 +104,21 @@ namespace IXLELIN.Tests
             Form_SatelliteResource form = OpenSatelliteInfo();
             try
             {
-                Chart rover = Get<Chart>(form, "chart_Rover_Satellite");
-                Label time = Get<Label>(form, "label_GPSTime");
-                ComboBox display = Get<ComboBox>(form, "comboBox_ChartDisplay");
+                Chart rover = Reflect.Field<Chart>(form, "chart_Rover_Satellite");
+                Label time = Reflect.Field<Label>(form, "label_GPSTime");
+                ComboBox display = Reflect.Field<ComboBox>(form, "comboBox_ChartDisplay");
                 // Twice, a second apart: by then the role read on opening has rebuilt the charts for a rover.
                 Assert.True(Pump(() => display.Items.Contains("Rover & Base") && sentL1.Contains(time.Text + " " + Shown(rover, "Rover_L1_CNO_Series"))));
                 string strFirst = time.Text;
                 Assert.True(Pump(() => time.Text != strFirst && sentL1.Contains(time.Text + " " + Shown(rover, "Rover_L1_CNO_Series"))));
 
-                Get<ComboBox>(form, "comboBox_Frequency").SelectedIndex = 1;
+                Reflect.Field<ComboBox>(form, "comboBox_Frequency").SelectedIndex = 1;
                 display.SelectedIndex = 1;
                 Func<string> l2 = () => string.Join(" ", rover.Series.FindByName("Rover_L2_CNO_Series")?.Points.Select(p => p.YValues[0]) ?? new double[0]);
                 Assert.True(Pump(() => rover.Series.FindByName("Rover_L2_CNO_Series")?.IsValueShownAsLabel == true && sentL2.Contains(l2())));
-                Chart chartBase = Get<Chart>(form, "chart_Base_Satellite");
+                Chart chartBase = Reflect.Field<Chart>(form, "chart_Base_Satellite");
                 Assert.True(Pump(() => chartBase.Series.FindByName("Base_L2_CNO_Series")?.Points.Count > 0));
-                Assert.Equal(50, Get<TableLayoutPanel>(form, "tableLayoutPanel_Satellite").RowStyles[2].Height);
+                Assert.Equal(50, Reflect.Field<TableLayoutPanel>(form, "tableLayoutPanel_Satellite").RowStyles[2].Height);
             }
             finally
             {
@@ -149,13 +145,13 @@ namespace IXLELIN.Tests
             Form_SatelliteResource form = OpenSatelliteInfo();
             try
             {
-                Panel prompt = Get<Panel>(form, "panel_EnableCommand");
+                Panel prompt = Reflect.Field<Panel>(form, "panel_EnableCommand");
                 Point middle = new Point(form.ClientSize.Width / 2, form.ClientSize.Height / 2);
                 Assert.True(Pump(() => BCValue.Instance.m_strPM_NAV_SATR == "0" && form.GetChildAtPoint(middle) == prompt));
 
-                Get<Button>(form, "button_EnableCommand").PerformClick();
+                Reflect.Field<Button>(form, "button_EnableCommand").PerformClick();
 
-                Chart rover = Get<Chart>(form, "chart_Rover_Satellite");
+                Chart rover = Reflect.Field<Chart>(form, "chart_Rover_Satellite");
                 Assert.True(Pump(() => !prompt.Visible && rover.Series.FindByName("Rover_L1_CNO_Series")?.Points.Any(p => p.YValues[0] > 20) == true));
             }
             finally
@@ -178,7 +174,7 @@ namespace IXLELIN.Tests
                 m_Runner.RunCmd_All();
                 byte[] query = KernalSpace.CommunicatorSingleton.Instance.serialPort_Communicator.m_SendData.BData;
                 Assert.Equal(new byte[] { 0x01, 0x36 }, query.Skip(2).Take(2));
-                Chart chart = Get<Chart>(form, "chart_Satellite");
+                Chart chart = Reflect.Field<Chart>(form, "chart_Satellite");
                 Assert.True(Pump(() => sent.Contains(Shown(chart, "cno"))));
             }
             finally
@@ -199,7 +195,7 @@ namespace IXLELIN.Tests
             form.Show();
             try
             {
-                DataGridView grid = Get<DataGridView>(form, "dataGridView_SolutionResult");
+                DataGridView grid = Reflect.Field<DataGridView>(form, "dataGridView_SolutionResult");
                 Func<string, string, string> current = (strCommand, strTitle) => grid.Rows.Cast<DataGridViewRow>()
                     .Select(r => r.DataBoundItem as Form_StatisticView.Data_SolutionResult)
                     .FirstOrDefault(d => d != null && d.CommandName == strCommand && d.Title == strTitle)?.Current;
@@ -207,7 +203,7 @@ namespace IXLELIN.Tests
                     && current("NAV_SOL", "numSV") == "7" && current("NAV_STATUS", "iTOW") != null
                     && current("NAV_VELNED", "speed") != null && current("NAV_SAT", "elev0") == "62"));
 
-                Get<ToolStripTextBox>(form, "toolStripTextBox_Filter").Text = "pDOP";
+                Reflect.Field<ToolStripTextBox>(form, "toolStripTextBox_Filter").Text = "pDOP";
 
                 Assert.Equal(new[] { "NAV_SOL pDOP", "NAV_PVT pDOP" }, grid.Rows.Cast<DataGridViewRow>()
                     .Select(r => (Form_StatisticView.Data_SolutionResult)r.DataBoundItem).Where(d => d != null).Select(d => d.CommandName + " " + d.Title));

@@ -1,7 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
-using System.Reflection;
+using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using RunnerSpace;
@@ -184,7 +183,7 @@ namespace IXLELIN.Tests
 
         private T Field<T>(string strName)
         {
-            return (T)typeof(Form_Network).GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m_Form);
+            return Reflect.Field<T>(m_Form, strName);
         }
 
         private string Text(string strName)

@@ -54,6 +54,12 @@ namespace IXLELIN.Tests
             return condition();
         }
 
+        /// <summary>Runs the windows' messages (replies reach a form through Invoke) until the condition holds.</summary>
+        public static bool Pump(Func<bool> condition, int nMilliseconds)
+        {
+            return WaitFor(() => { System.Windows.Forms.Application.DoEvents(); return condition(); }, nMilliseconds);
+        }
+
         public void Dispose()
         {
             GPSmodule.Instance.module.Clear();
