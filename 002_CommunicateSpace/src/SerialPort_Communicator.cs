@@ -626,7 +626,8 @@ namespace CommunicateSpace
         {
             try
             {
-                while (((SerialPort)port).IsOpen)
+                // ComPort_DataReceived reads m_ComPort, so polling ends once another port replaced it.
+                while (port == m_ComPort && ((SerialPort)port).IsOpen)
                 {
                     if (((SerialPort)port).BytesToRead > 0)
                         ComPort_DataReceived(port, null);
