@@ -43,9 +43,10 @@ namespace IXLELIN
             dic_GNSSID.Add("6", "N");
             bRunTask = true;
             bPauseTask = false;
-            // This loop runs off the UI thread, so all chart access must go through Invoke in
-            // DarwHistogram.
-            System.Threading.Tasks.Task.Run(() => DarwSatelliteResource());
+            // This loop runs off the UI thread from the moment the form is shown, when its window
+            // handle exists. The satellite list and the chart are changed only inside the Invoke
+            // in DarwHistogram.
+            Shown += (sender, e) => System.Threading.Tasks.Task.Run(() => DarwSatelliteResource());
         }
         private void DarwHistogram()
         {
@@ -58,6 +59,7 @@ namespace IXLELIN
                     // open or close.
                     this.Invoke(new Action(() =>
                     {
+                        Refresh_NAV_SAT2();
                         RefreshXY_Value();
                         // This overrides the designer's axis title on every refresh.
                         chart_Satellite.ChartAreas[0].AxisY.Title = "dBHz";
@@ -83,7 +85,6 @@ namespace IXLELIN
         {
             while (bRunTask)
             {
-                Refresh_NAV_SAT2();
                 DarwHistogram();
                 System.Threading.Thread.Sleep(1000);
             }

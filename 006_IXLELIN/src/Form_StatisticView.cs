@@ -66,9 +66,10 @@ namespace IXLELIN
 
             bPauseTask = false;
 
-            // The loop runs on a thread-pool thread. Grid updates must go through Invoke in
-            // RefreshGridDisplay.
-            Task.Run(() =>
+            // The loop runs on a thread-pool thread from the moment the form is shown, when its
+            // window handle exists. _data_SR and the grid are changed only inside the Invoke in
+            // RefreshGridDisplay, on the UI thread.
+            Shown += (sender, e) => Task.Run(() =>
             {// important code ! 계속 실행되면서 데이터를 갱신한다.
                 RefreshFormData(); 
             });
@@ -90,17 +91,10 @@ namespace IXLELIN
 
         private void RefreshFormData()
         {
-            // Rows are appended in the order of these calls, so this order sets the row order for
-            // parameters seen for the first time.
+            // Rows are appended in the order of the Refresh_* calls in RefreshGridDisplay, so that
+            // order sets the row order for parameters seen for the first time.
             while (bRunTask)
             {
-                Refresh_NAV_POSLLH();
-                Refresh_NAV_SOL();
-                Refresh_NAV_STATUS();
-                Refresh_NAV_VELNED();
-                Refresh_NAV_PVT();
-                Refresh_NAV_SAT();
-
                 RefreshGridDisplay();
                 Thread.Sleep(5000);
             }
@@ -211,6 +205,13 @@ namespace IXLELIN
                     // for example while it is closing. The catch drops that pass.
                     this.Invoke(new Action(() =>
                     {
+                        Refresh_NAV_POSLLH();
+                        Refresh_NAV_SOL();
+                        Refresh_NAV_STATUS();
+                        Refresh_NAV_VELNED();
+                        Refresh_NAV_PVT();
+                        Refresh_NAV_SAT();
+
                         // While the sort button is checked, the grid stays bound to the full list
                         // set by the sort click, and no filter is applied.
                         if (this.toolStripButton_Sort.Checked == false)

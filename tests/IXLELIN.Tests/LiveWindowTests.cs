@@ -192,6 +192,13 @@ namespace IXLELIN.Tests
                 sent.Enqueue(e.m_data.payloadData.lat.Value + " " + e.m_data.payloadData.lon.Value + " " + e.m_data.payloadData.pDOP.Value);
             m_Runner.runner_NAV_PVT_EventArgs += onPvt;
             Form_StatisticView form = new Form_StatisticView();
+            // The rows are read by the filter on this (the UI) thread, so they may change on no other.
+            Thread threadUI = Thread.CurrentThread;
+            List<Thread> writers = new List<Thread>();
+            Reflect.Field<System.ComponentModel.BindingList<Form_StatisticView.Data_SolutionResult>>(form, "_data_SR").ListChanged += (s, e) =>
+            {
+                lock (writers) writers.Add(Thread.CurrentThread);
+            };
             form.Show();
             try
             {
@@ -203,7 +210,16 @@ namespace IXLELIN.Tests
                     && current("NAV_SOL", "numSV") == "7" && current("NAV_STATUS", "iTOW") != null
                     && current("NAV_VELNED", "speed") != null && current("NAV_SAT", "elev0") == "62"));
 
-                Reflect.Field<ToolStripTextBox>(form, "toolStripTextBox_Filter").Text = "pDOP";
+                // Sorted, then typing over more than one 5 s pass of the view's loop, which keeps writing the rows.
+                ToolStripButton sort = Reflect.Field<ToolStripButton>(form, "toolStripButton_Sort");
+                ToolStripTextBox filter = Reflect.Field<ToolStripTextBox>(form, "toolStripTextBox_Filter");
+                sort.PerformClick();
+                for (DateTime end = DateTime.Now.AddSeconds(6); DateTime.Now < end; Application.DoEvents())
+                    filter.Text = filter.Text == "p" ? "pD" : "p";
+                sort.PerformClick();
+                filter.Text = "pDOP";
+
+                lock (writers) Assert.DoesNotContain(writers, writer => writer != threadUI);
 
                 Assert.Equal(new[] { "NAV_SOL pDOP", "NAV_PVT pDOP" }, grid.Rows.Cast<DataGridViewRow>()
                     .Select(r => (Form_StatisticView.Data_SolutionResult)r.DataBoundItem).Where(d => d != null).Select(d => d.CommandName + " " + d.Title));
