@@ -258,10 +258,10 @@ namespace AnalyzerSpace
         #endregion
 
         /// <summary>
-        /// async void with no await: the method runs synchronously to completion, and callers such
+        /// The method runs synchronously to completion, and callers such
         /// as LoadCompareFile rely on that to read the parsed results afterwards.
         /// </summary>
-        public async void ParserAsync()
+        public void ParserAsync()
         {
             nTempGPGGA = 0;
             nTempPLCS = 0;
@@ -308,9 +308,8 @@ namespace AnalyzerSpace
                 }
             }
             var nBinTemp = binary.nTemp;
-            // Waits at most 5000 ms; parse tasks still running after that may add their data after
-            // the timeline has been gathered.
-            Task.WaitAll(Tasks_Parser.ToArray(), 5000);
+            // Waits for all parse tasks so their data is complete before the timeline is gathered.
+            Task.WaitAll(Tasks_Parser.ToArray());
         }
         void InitialBinary()
         {
@@ -335,8 +334,8 @@ namespace AnalyzerSpace
                 {
                     // End index is one past the character after '*'; with the "+ 1" in the count
                     // below, the copy covers '$' through two characters after '*'. Near the file
-                    // end this can reach past the array and make Array.Copy throw.
-                    nEndIndex = i + 1 + 1;
+                    // end it is capped at the last byte.
+                    nEndIndex = Math.Min(i + 1 + 1, m_byteFileData.Length - 1);
                     break;
                 }
             if (nEndIndex == 0)
@@ -363,7 +362,7 @@ namespace AnalyzerSpace
             {
                 if (m_byteFileData[i] == 0x2A)
                 {
-                    nEndIndex = i + 1 + 1;
+                    nEndIndex = Math.Min(i + 1 + 1, m_byteFileData.Length - 1);
                     break;
                 }
             }
@@ -420,10 +419,10 @@ namespace AnalyzerSpace
 
             var firstTimePoint = m_CompareData.Compare_Data1.dicPosition_Data.FirstOrDefault();
             // These first and last times are not used below; on an empty file or an epoch without
-            // GGA data these lines throw.
-            var firstCompareTime = (firstTimePoint.Value.gpgga_position.dtPosTime);
+            // GGA data they are null.
+            var firstCompareTime = (firstTimePoint.Value?.gpgga_position?.dtPosTime);
             var lastTimePoint = m_CompareData.Compare_Data1.dicPosition_Data.LastOrDefault();
-            var lastCompareTimePoint = (lastTimePoint.Value.gpgga_position.dtPosTime);
+            var lastCompareTimePoint = (lastTimePoint.Value?.gpgga_position?.dtPosTime);
 
             // Only epochs of the first file are visited; epochs present only in the second file
             // are ignored.
@@ -491,8 +490,13 @@ namespace AnalyzerSpace
 
         private void Calculate_Statistics(SortedDictionary<DateTime, double> sortedDictionary, out DiffStatistics diffStatistics)
         {
+            if (sortedDictionary.Count == 0)
+            {
+                diffStatistics = new DiffStatistics();
+                return;
+            }
             // Descending by value, so First is the maximum and the first ten are the largest ten.
-            // With an empty input First throws.
+            // An empty input returns default statistics above.
             IEnumerable<KeyValuePair<DateTime, double>> sortedDictionaryByValue = sortedDictionary.OrderBy(key => key.Value).Reverse();
             diffStatistics = new DiffStatistics();
             diffStatistics.Average = 0;
