@@ -241,9 +241,9 @@ namespace AnalyzerSpace
             }
 
             string[] strSplit = Encoding.Default.GetString(byteGPGGA).Split(new char[] { ',' });
-            // Fewer than ten fields marks a truncated or merged sentence. Field 11, read below,
-            // needs at least twelve fields, so a sentence with ten or eleven fields would throw.
-            if (strSplit.Length < 10) //Deal to 混合在一起的GPGGA
+            // Fewer than twelve fields marks a truncated or merged sentence. Field 11, read below,
+            // needs at least twelve fields.
+            if (strSplit.Length < 12) //Deal to 混合在一起的GPGGA
             {
                 return;
             }
@@ -253,9 +253,11 @@ namespace AnalyzerSpace
             position.dLat = utility.LatLonTransfer(strSplit[2], strSplit[3]);
             position.dLon = utility.LatLonTransfer(strSplit[4], strSplit[5]);
             position.dHei = utility.HeiTransfer(strSplit[9], strSplit[11]);
-            // Throws on an empty or non-numeric quality field. Unlike PLCS, there is no TryParse
-            // here.
-            position.nQuality = Convert.ToInt32(strSplit[6]);
+            // A sentence with an empty or non-numeric quality field is skipped.
+            if (!int.TryParse(strSplit[6], out position.nQuality))
+            {
+                return;
+            }
             position.dtPosTime = utility.DateTimeTransfer_MS(dtDate, strSplit[1]);
 
             m_Status.Position_AddorUpdate(position);
