@@ -196,7 +196,7 @@ namespace AnalyzerSpace
             Double.TryParse(strSplit[4], out position.pitch);
             Double.TryParse(strSplit[5], out position.baselen);
             Int32.TryParse(strSplit[6], out position.quality);
-            Int32.TryParse(strSplit[7], out position.numSV);
+            Int32.TryParse(strSplit[7].Split('*')[0], out position.numSV);
 
             m_Status.Position_AddorUpdate(position);
         }
