@@ -735,6 +735,8 @@ namespace CommunicateSpace
 
             int time = 0;
 
+            int received = 0;
+
             m_ReceivedData.Clear();
            
             // The loop needs m_bReceiving set by the caller, and the whole-loop limit is about 10
@@ -752,15 +754,15 @@ namespace CommunicateSpace
                     try
                     {
                         // A read takes only what is buffered so far, so a frame split across reads
-                        // is parsed in pieces and fails the checksum until a read holds a whole
-                        // frame.
-                        int length = m_ComPort.Read(readBuffer, 0, readBuffer.Length);
+                        // is appended to the bytes already read and fails the checksum until the
+                        // bytes read hold a whole frame.
+                        int length = m_ComPort.Read(readBuffer, received, readBuffer.Length - received);
 
-                        // After the resize the buffer keeps the smaller size for later loop
-                        // passes, so a later read can take no more than this length.
-                        System.Array.Resize(ref readBuffer, length);
+                        // The buffer keeps its full size, and only the bytes read so far are
+                        // parsed.
+                        received += length;
 
-                        m_ReceivedData = new ReceiveDataStruct(readBuffer);                        
+                        m_ReceivedData = new ReceiveDataStruct(readBuffer.Take(received).ToArray());                        
                     }
                     catch (TimeoutException ex)
                     {
