@@ -1002,7 +1002,10 @@ namespace KernalSpace
                     DataStructure.Instance.Payload_Command.Payload_FIL_XMT.MergerPayload();
                     (tmp as SerialPortCommand).m_sendData.strPayload = DataStructure.Instance.Payload_Command.Payload_FIL_XMT.strPayload;
                     (tmp as SerialPortCommand).m_sendData.MergePayloadintoAll();
-                    tmp.ExeCommand();
+                    if (!tmp.ExeCommand())
+                    {
+                        return false;
+                    }
                     string strPayload = DataStructure.Instance.commandDataStructure.CommandPayload;
                     string strClass = DataStructure.Instance.commandDataStructure.CommandClass;
                     string strID = DataStructure.Instance.commandDataStructure.CommandID;
@@ -1337,8 +1340,9 @@ namespace KernalSpace
 
         public void Connect()
         {
-            // Each call adds another subscription. Without a Disconnect in between, every received
-            // chunk would be appended and parsed more than once.
+            // Any earlier subscription is removed first, so repeated calls leave a single handler
+            // and every received chunk is appended and parsed once.
+            m_serialPort_Communicator.NewSerialDataRecieved -= Kernel_ReceiveData_FromCommunicator;
             m_serialPort_Communicator.NewSerialDataRecieved += Kernel_ReceiveData_FromCommunicator;//Register the event from Communicator
             string strErrorMessage = "";
             string comPortName = DataStructure.Instance.moduleInfo.strComPortName;
