@@ -659,7 +659,7 @@ namespace IXLELIN
 
                 if (BCValue.Instance.m_strPM_NAV_PVT == "1")
                 {
-                    checkBox_PM_NAV_PVT.Checked = false;
+                    checkBox_PM_NAV_PVT.Checked = true;
                 }
                 else if (BCValue.Instance.m_strPM_NAV_PVT == "0")
                 {
