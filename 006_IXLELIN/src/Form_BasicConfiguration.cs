@@ -612,6 +612,12 @@ namespace IXLELIN
                     }
 
                 }
+                // Reached only when the retries run out; the window is unlocked even without every answer.
+                this.Invoke(new Action(() =>
+                {
+                    button_Apply_Config.Enabled = true;
+                    CloseLoadingForm();
+                }));
             }
             catch (Exception ex)
             {
