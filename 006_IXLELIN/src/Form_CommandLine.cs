@@ -18,6 +18,7 @@ namespace IXLELIN
         /// received string is appended with a trailing newline.
         /// </summary>
         public string m_strOutputString = "";
+        private readonly object m_OutputLock = new object();
         public string m_PreCommandContext;
         /// <summary>
         /// Static, so the flag is shared by every instance of this window. Closing any one of them
@@ -250,7 +251,10 @@ namespace IXLELIN
         {
             try
             {
-                m_strOutputString = m_strOutputString + strOutputHexString + Environment.NewLine;
+                lock (m_OutputLock)
+                {
+                    m_strOutputString = m_strOutputString + strOutputHexString + Environment.NewLine;
+                }
             }
             catch (Exception ex)
             {
@@ -283,13 +287,18 @@ namespace IXLELIN
                     }
                     // The timer raises Elapsed on a thread-pool thread, so the RichTextBox must be
                     // updated through Invoke on the UI thread.
+                    string strShow;
+                    lock (m_OutputLock)
+                    {
+                        strShow = m_strOutputString;
+                        m_strOutputString = "";
+                    }
                     Invoke((Action)(() =>
                     {
                         richTextBox_CommandDisplay.SelectionColor = System.Drawing.Color.Blue;
-                        richTextBox_CommandDisplay.AppendText(m_strOutputString);
+                        richTextBox_CommandDisplay.AppendText(strShow);
                         richTextBox_CommandDisplay.SelectionColor = System.Drawing.SystemColors.WindowText;
                     }));
-                    m_strOutputString = "";
                 }
                 else
                 {
