@@ -1029,7 +1029,7 @@ namespace IXLELIN
                     DataGridViewCheckBoxCell Chkbox = (DataGridViewCheckBoxCell)dataGridView_FileInfo.Rows[e.RowIndex].Cells[0];
 
                     //Change the value of checkbox
-                    if (Chkbox.Value == Chkbox.TrueValue)
+                    if (object.Equals(Chkbox.Value, Chkbox.TrueValue))
                     {
                         dataGridView_FileInfo.Rows[e.RowIndex].Cells[0].Value = Chkbox.FalseValue;
                     }
