@@ -311,11 +311,13 @@ namespace IXLELIN
 
                     Thread.Sleep(intSleepTime);
                 }
+                CloseLoadingForm();
             }
             catch (Exception ex)
             {
                 string strMethodName = MethodBase.GetCurrentMethod().Name;
                 ExceptionLog.Instance.WriteLog(strMethodName, ex.Message, ex.StackTrace);
+                CloseLoadingForm();
             }
         }
 
@@ -454,10 +456,10 @@ namespace IXLELIN
                             }
 
                             int num = 0;
-                            int.TryParse(stringValues[i], out num);
+                            bool bParsed = int.TryParse(stringValues[i], out num);
                             // The loop does not stop at the first part over 255, so each such part
                             // adds its own warning.
-                            if (num > 255)
+                            if (!bParsed || num < 0 || num > 255)
                             {
                                 textbox.BackColor = System.Drawing.Color.Red;
                                 richTextBox_ConfigMessage_AppendText("<<Warning>>" + strFieldName + " numbers is not bigger than 255", System.Drawing.Color.Red);
