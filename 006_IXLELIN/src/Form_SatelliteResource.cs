@@ -25,7 +25,7 @@ namespace IXLELIN
         bool m_bAreadyConnect;      //是否已連線
         /// <summary>
         /// Seconds since the last NAV-SATR message, counted by CheckDataContinuoued. At 5 the rover
-        /// chart's series are cleared.
+        /// chart's points are cleared.
         /// </summary>
         int m_nRoverDataTimeoutIndex;
         int m_nBaseDataTimeoutIndex;
@@ -208,6 +208,7 @@ namespace IXLELIN
                     {
                         // The module list is empty at this point, so the handlers are removed from
                         // the runner stored when they were added.
+                        this.runner.runner_CFG_ROL_EventArgs -= new EventHandler<Runner.Runner_CFG_ROL_EventArgs>(this.GUI_CFG_ROL_DataRecieved);
                         this.runner.runner_CFG_RTKADV_EventArgs -= new EventHandler<Runner.Runner_CFG_RTKADV_EventArgs>(this.GUI_CFG_RTKADV_DataRecieved);
                         this.runner.runner_NAV_SATR_EventArgs -= new EventHandler<Runner.Runner_NAV_SATR_EventArgs>(this.GUI_NAV_SATR_DataRecieved);
                         this.runner.runner_NAV_SATB_EventArgs -= new EventHandler<Runner.Runner_NAV_SATB_EventArgs>(this.GUI_NAV_SATB_DataRecieved);
@@ -219,6 +220,7 @@ namespace IXLELIN
                     if (GPSmodule.Instance.module.Count > 0)
                     {
                         this.runner = GPSmodule.Instance.module[0].runner;
+                        GPSmodule.Instance.module[0].runner.runner_CFG_ROL_EventArgs += new EventHandler<Runner.Runner_CFG_ROL_EventArgs>(this.GUI_CFG_ROL_DataRecieved);
                         GPSmodule.Instance.module[0].runner.runner_CFG_RTKADV_EventArgs += new EventHandler<Runner.Runner_CFG_RTKADV_EventArgs>(this.GUI_CFG_RTKADV_DataRecieved);
                         GPSmodule.Instance.module[0].runner.runner_NAV_SATR_EventArgs += new EventHandler<Runner.Runner_NAV_SATR_EventArgs>(this.GUI_NAV_SATR_DataRecieved);
                         GPSmodule.Instance.module[0].runner.runner_NAV_SATB_EventArgs += new EventHandler<Runner.Runner_NAV_SATB_EventArgs>(this.GUI_NAV_SATB_DataRecieved);
@@ -299,13 +301,13 @@ namespace IXLELIN
             {
                 // The test is equality, so a chart is cleared once, after about five seconds
                 // without its message. The counter then keeps climbing until data resets it.
-                if (this.m_nBaseDataTimeoutIndex == 5)
+                if (this.m_nBaseDataTimeoutIndex == 5 && this.IsHandleCreated && !this.IsDisposed)
                 {
-                    this.chart_Base_Satellite.Series.Clear();
+                    this.Invoke(new Action(() => { foreach (Series series in this.chart_Base_Satellite.Series) series.Points.Clear(); }));
                 }
-                if (this.m_nRoverDataTimeoutIndex == 5)
+                if (this.m_nRoverDataTimeoutIndex == 5 && this.IsHandleCreated && !this.IsDisposed)
                 {
-                    this.chart_Rover_Satellite.Series.Clear();
+                    this.Invoke(new Action(() => { foreach (Series series in this.chart_Rover_Satellite.Series) series.Points.Clear(); }));
                 }
                 this.m_nBaseDataTimeoutIndex++;
                 this.m_nRoverDataTimeoutIndex++;
