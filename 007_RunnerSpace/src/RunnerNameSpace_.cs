@@ -933,6 +933,16 @@ namespace RunnerSpace
             Data_CFG_RTKPOST data = new Data_CFG_RTKPOST();
             data.payloadData = DataHandlerSpace.DataStructure.Instance.Payload_Command.Payload_CFG_RTKPOST;
 
+            // 更新查詢狀態
+            if (this.m_QueryStatus_CFG_RTKPOST_Server1 == QueryStatus.Waiting)
+            {
+                m_QueryStatus_CFG_RTKPOST_Server1 = QueryStatus.Received;
+            }
+            if (this.m_QueryStatus_CFG_RTKPOST_Server2 == QueryStatus.Waiting)
+            {
+                m_QueryStatus_CFG_RTKPOST_Server2 = QueryStatus.Received;
+            }
+
             // Copy 執行緒防護
             EventHandler<Runner_CFG_RTKPOST_EventArgs> copy = this.runner_CFG_RTKPOST_EventArgs;
             if (copy != null)
