@@ -379,11 +379,9 @@ namespace IXLELIN
                                 return false;
                             }
                             int value = 0;
-                            // Each part is parsed with the result ignored, so a non-numeric part
-                            // counts as 0 and passes; only values above 255 are flagged, and each
-                            // such part adds its own warning line.
-                            int.TryParse(Split_str[i], out value);
-                            if (value > 255)
+                            // A non-numeric, negative or over 255 part is flagged, and each such
+                            // part adds its own warning line.
+                            if (!int.TryParse(Split_str[i], out value) || value < 0 || value > 255)
                             {
                                 textbox.BackColor = System.Drawing.Color.Red;
                                 richTextBox_ConfigMessage_AppendText("<<Warning>>" + strFieldName + " numbers is not bigger than 255", System.Drawing.Color.Red);
