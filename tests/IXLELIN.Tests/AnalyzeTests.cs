@@ -128,6 +128,18 @@ namespace IXLELIN.Tests
         }
 
         [Fact]
+        public void ShortQualitylessAndCutSentencesAreSkippedAndTheRestLoads()
+        {
+            string strCut = Logs.Gga("080003.00", "2503.830000", 4);
+            string path = Logs.Write(Logs.Gga("080000.00", "2503.800000", 4),
+                Logs.Nmea("GPGGA,080001.00,2503.810000,N,12142.240000,E,4,12,0.8,10.000"),
+                Logs.Nmea("GPGGA,080002.00,2503.820000,N,12142.240000,E,,12,0.8,10.000,M,15.000,M,,"),
+                strCut.Substring(0, strCut.IndexOf('*') + 2));
+
+            Assert.Equal(new[] { T0 }, Load(path).gpgga.m_Status.m_dicPosition.Keys);
+        }
+
+        [Fact]
         public void FractionOfTheTimeIsReadAsPartOfASecond()
         {
             Utility utility = new Utility();

@@ -52,6 +52,21 @@ namespace IXLELIN.Tests
         }
 
         [Fact]
+        public void LogsWithoutCommonFixedEpochsCompareToNoFixedPoints()
+        {
+            using (Form_Compare form = new Form_Compare())
+            {
+                // Source 1 holds a NAV-PVT frame only, source 2 a floating epoch.
+                Analyzer.Instance.CompareTwoFile(Logs.Write(Logs.Nav(0x07, 100, 201601000, Logs.Day.AddHours(15))),
+                    Logs.Write(Logs.Gga("150000.00", "2503.840000", 5)));
+                Reflect.Call(form, "SetDataGridView");
+
+                Assert.Equal(0, Analyzer.Instance.m_DiffData.Statistics_Hor.nFixdCount);
+                Assert.NotEmpty(((DataTable)Reflect.Field<DataGridView>(form, "dataGridView_Horizontal").DataSource).Rows);
+            }
+        }
+
+        [Fact]
         public void StatisticsTableShowsAfternoonTimesOnA24HourClock()
         {
             using (Form_Compare form = new Form_Compare())

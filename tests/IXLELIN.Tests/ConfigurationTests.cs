@@ -101,7 +101,7 @@ namespace IXLELIN.Tests
             BitConverter.ToInt32(Enumerable.Range(nOffset, 4).Select(i => Convert.ToByte(strPayload.Substring(i * 2, 2), 16)).ToArray(), 0);
 
         [Fact]
-        public void BaseIsWrittenWithItsPositionAndServerAndReadBackAfterReopeningButNotWithAThreePartAddress()
+        public void BaseIsWrittenWithItsPositionAndServerAndReadBackAfterReopeningButNotWithAThreePartOrNegativeAddress()
         {
             int nRoleAcks = 0;
             EventHandler<Runner.Runner_CFG_ROL_ExeResult_EventArgs> onRole = (s, e) => nRoleAcks++;
@@ -131,6 +131,11 @@ namespace IXLELIN.Tests
                 Assert.StartsWith("<<Warning>>", message.Text);
                 Assert.Equal(0, nRoleAcks);
 
+                address.Text = "203.0.-113.20";
+                Assert.Null(ClickApply(apply));
+                Assert.Equal(Color.Red, address.BackColor);
+                Assert.Equal(0, nRoleAcks);
+
                 address.Text = "203.0.113.20";
                 Assert.Null(ClickApply(apply));
                 Assert.Equal("<<Message>>Apply Succeed", message.Text.Trim());
@@ -155,7 +160,7 @@ namespace IXLELIN.Tests
         }
 
         [Fact]
-        public void DeviceCenterReadsTheAddressWritesAValidOneAndRefusesAThreePartOne()
+        public void DeviceCenterReadsTheAddressWritesAValidOneAndRefusesAThreePartOrLetteredOne()
         {
             int nAcks = 0;
             EventHandler<Runner.Runner_CFG_CFGSVR_ExeResult_EventArgs> onAck = (s, e) => nAcks++;
@@ -171,6 +176,11 @@ namespace IXLELIN.Tests
                 Assert.Null(ClickApply(apply));
                 Assert.Equal(Color.Red, address.BackColor);
                 Assert.StartsWith("<<Warning>>", Reflect.Field<RichTextBox>(form, "richTextBox_ConfigMessage").Text);
+                Assert.Equal(0, nAcks);
+
+                address.Text = "10.20.x.40";
+                Assert.Null(ClickApply(apply));
+                Assert.Equal(Color.Red, address.BackColor);
                 Assert.Equal(0, nAcks);
 
                 address.Text = "10.20.30.40";
@@ -193,7 +203,7 @@ namespace IXLELIN.Tests
         /// A Configuration window on a Runner of its own (module[0] while it lives), given a CFG-RTKADV reply
         /// through the receive path.
         /// </summary>
-        private static void AfterRtkadvReply(byte bMaskrb, ushort nNavsys, Action<Form_BasicConfiguration> check)
+        private static void AfterRtkadvReply(byte bMaskrb, ushort nNavsys, Action<Form_BasicConfiguration> check, uint nAutocmd = 0)
         {
             Runner runner = new Runner();
             runner.Runner_Register(false);
@@ -209,6 +219,7 @@ namespace IXLELIN.Tests
                 payload[6] = (byte)nNavsys;
                 payload[7] = (byte)(nNavsys >> 8);
                 payload[10] = 6;
+                BitConverter.GetBytes(nAutocmd).CopyTo(payload, 20);
                 runner.Debug(Frames.Ubx(0x06, 0xC1, payload));
                 check(form);
             }
@@ -228,6 +239,16 @@ namespace IXLELIN.Tests
                 Assert.True(Reflect.Field<CheckBox>(form, "checkBox_Base_SNR").Checked);
                 Assert.False(Reflect.Field<CheckBox>(form, "checkBox_Rover_SNR").Checked);
             });
+        }
+
+        [Fact]
+        public void PeriodicMessageBoxesFollowTheReportedMessages()
+        {
+            AfterRtkadvReply(0x00, 0x3F, form =>
+            {
+                Assert.True(Reflect.Field<CheckBox>(form, "checkBox_PM_NAV_PVT").Checked);
+                Assert.False(Reflect.Field<CheckBox>(form, "checkBox_PM_NAV_SOL").Checked);
+            }, 1u << 3);
         }
 
         [Fact]

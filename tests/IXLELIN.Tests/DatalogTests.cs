@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using RunnerSpace;
 using Xunit;
 
@@ -100,6 +101,28 @@ namespace IXLELIN.Tests
             Assert.Empty(ListPage("1"));
             Assert.Empty(Directory.GetFiles(m_Receiver.FilesDir));
             Assert.Equal(0, Usage()[1]);
+        }
+
+        [Fact]
+        public void HeaderBoxChecksEveryFileAndAClickOnARowUnchecksIt()
+        {
+            Serve(new[] { "A.log", "B.log", "C.log" }.ToDictionary(s => s, s => new byte[10]));
+            if (FormDataSingleton.Instance.form_Main_DockPanel == null)
+                new Form_Main_DockPanel().PauseRunning();
+            using (Form_Datalog form = new Form_Datalog())
+            {
+                form.Show();
+                DataGridView grid = Reflect.Field<DataGridView>(form, "dataGridView_FileInfo");
+                Assert.True(Receiver.Pump(() => grid.RowCount == 3, 10000));
+
+                ((CheckBox)grid.Controls.Find("checkboxHeader", true)[0]).Checked = true;
+                Reflect.Call(form, "dataGridView_FileInfo_CellContentClick", grid, new DataGridViewCellEventArgs(0, 1));
+
+                Dictionary<string, string> selected = new Dictionary<string, string>();
+                Reflect.Call(form, "GetSelectedItemFormDatagridview", selected);
+                Assert.Equal(new[] { "A.log", "C.log" }, selected.Keys);
+                form.Close();
+            }
         }
 
         [Fact]

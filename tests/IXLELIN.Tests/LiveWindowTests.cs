@@ -21,11 +21,13 @@ namespace IXLELIN.Tests
     {
         private static readonly Dictionary<string, string> Letter = new Dictionary<string, string>
             { { "0", "G" }, { "1", "S" }, { "2", "E" }, { "3", "B" }, { "5", "Q" }, { "6", "N" } };
+        private readonly Receiver m_Receiver;
         private readonly Runner m_Runner;
         private readonly Form_Main_DockPanel m_Main;
 
         public LiveWindowTests(Receiver receiver)
         {
+            m_Receiver = receiver;
             m_Runner = receiver.Runner;
             if (FormDataSingleton.Instance.form_Main_DockPanel == null)
                 new Form_Main_DockPanel().PauseRunning();
@@ -110,6 +112,14 @@ namespace IXLELIN.Tests
                 // Twice, a second apart: by then the role read on opening has rebuilt the charts for a rover.
                 Assert.True(Pump(() => display.Items.Contains("Rover & Base") && sentL1.Contains(time.Text + " " + Shown(rover, "Rover_L1_CNO_Series"))));
                 string strFirst = time.Text;
+                Assert.True(Pump(() => time.Text != strFirst && sentL1.Contains(time.Text + " " + Shown(rover, "Rover_L1_CNO_Series"))));
+
+                // A receiver quiet for over five seconds clears the chart, and the bars come back with its data.
+                m_Receiver.Signal("STOP");
+                bool bQuiet = Pump(() => Reflect.Field<int>(form, "m_nRoverDataTimeoutIndex") > 5, 10000);
+                m_Receiver.Signal("CONT");
+                Assert.True(bQuiet);
+                strFirst = time.Text;
                 Assert.True(Pump(() => time.Text != strFirst && sentL1.Contains(time.Text + " " + Shown(rover, "Rover_L1_CNO_Series"))));
 
                 Reflect.Field<ComboBox>(form, "comboBox_Frequency").SelectedIndex = 1;

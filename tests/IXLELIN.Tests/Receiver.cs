@@ -60,6 +60,9 @@ namespace IXLELIN.Tests
             return WaitFor(() => { System.Windows.Forms.Application.DoEvents(); return condition(); }, nMilliseconds);
         }
 
+        /// <summary>Stops ("STOP") or continues ("CONT") the stand-in, as a receiver that goes quiet and comes back.</summary>
+        public void Signal(string strSignal) => Process.Start("kill", "-" + strSignal + " " + m_Process.Id).WaitForExit();
+
         public void Dispose()
         {
             GPSmodule.Instance.module.Clear();
