@@ -323,14 +323,13 @@ namespace IXLELIN
                     checkBox_QZSS_Enable.Checked = false;
                 }
 
-                // checkBox1 is the GLONASS box.
                 if (BCValue.Instance.m_strGLONASS_Enable == "1")
                 {
-                    checkBox1.Checked = true;
+                    checkBox_GLONASS_Enable.Checked = true;
                 }
                 else if (BCValue.Instance.m_strGLONASS_Enable == "0")
                 {
-                    checkBox1.Checked = false;
+                    checkBox_GLONASS_Enable.Checked = false;
                 }
 
             }

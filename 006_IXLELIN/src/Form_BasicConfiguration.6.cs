@@ -106,7 +106,7 @@ namespace IXLELIN
             this.label55 = new System.Windows.Forms.Label();
             this.label56 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.checkBox_GLONASS_Enable = new System.Windows.Forms.CheckBox();
             this.label15 = new System.Windows.Forms.Label();
             this.checkBox_QZSS_Enable = new System.Windows.Forms.CheckBox();
             this.label22 = new System.Windows.Forms.Label();
@@ -1170,7 +1170,7 @@ namespace IXLELIN
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.checkBox1);
+            this.groupBox1.Controls.Add(this.checkBox_GLONASS_Enable);
             this.groupBox1.Controls.Add(this.label15);
             this.groupBox1.Controls.Add(this.checkBox_QZSS_Enable);
             this.groupBox1.Controls.Add(this.label22);
@@ -1189,14 +1189,14 @@ namespace IXLELIN
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "GNSS Constellation";
             // 
-            // checkBox1
+            // checkBox_GLONASS_Enable
             // 
-            this.checkBox1.Enabled = false;
-            this.checkBox1.Location = new System.Drawing.Point(102, 64);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(15, 16);
-            this.checkBox1.TabIndex = 53;
-            this.checkBox1.UseVisualStyleBackColor = true;
+            this.checkBox_GLONASS_Enable.Enabled = false;
+            this.checkBox_GLONASS_Enable.Location = new System.Drawing.Point(102, 64);
+            this.checkBox_GLONASS_Enable.Name = "checkBox_GLONASS_Enable";
+            this.checkBox_GLONASS_Enable.Size = new System.Drawing.Size(15, 16);
+            this.checkBox_GLONASS_Enable.TabIndex = 53;
+            this.checkBox_GLONASS_Enable.UseVisualStyleBackColor = true;
             // 
             // label15
             // 

@@ -153,7 +153,7 @@ namespace IXLELIN
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.TextBox textBox_MinElev;
         private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.CheckBox checkBox_GLONASS_Enable;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.CheckBox checkBox_PM_NAV_VELNED;

@@ -256,7 +256,7 @@ namespace IXLELIN.Tests
         {
             AfterRtkadvReply(0x00, 0x04, form =>
             {
-                Assert.True(Reflect.Field<CheckBox>(form, "checkBox1").Checked);
+                Assert.True(Reflect.Field<CheckBox>(form, "checkBox_GLONASS_Enable").Checked);
                 Assert.False(Reflect.Field<CheckBox>(form, "checkBox_GPS_Enable").Checked);
             });
         }
