@@ -49,7 +49,7 @@ namespace IXLELIN
             this.label22 = new System.Windows.Forms.Label();
             this.textBox_4G_FUNC = new System.Windows.Forms.TextBox();
             this.label23 = new System.Windows.Forms.Label();
-            this.textBox1_4G_MODEL = new System.Windows.Forms.TextBox();
+            this.textBox_4G_MODEL = new System.Windows.Forms.TextBox();
             this.label24 = new System.Windows.Forms.Label();
             this.textBox_4G_MANU = new System.Windows.Forms.TextBox();
             this.label25 = new System.Windows.Forms.Label();
@@ -269,7 +269,7 @@ namespace IXLELIN
             this.groupBox_NetworkInterface.Controls.Add(this.label22);
             this.groupBox_NetworkInterface.Controls.Add(this.textBox_4G_FUNC);
             this.groupBox_NetworkInterface.Controls.Add(this.label23);
-            this.groupBox_NetworkInterface.Controls.Add(this.textBox1_4G_MODEL);
+            this.groupBox_NetworkInterface.Controls.Add(this.textBox_4G_MODEL);
             this.groupBox_NetworkInterface.Controls.Add(this.label24);
             this.groupBox_NetworkInterface.Controls.Add(this.textBox_4G_MANU);
             this.groupBox_NetworkInterface.Controls.Add(this.label25);
@@ -448,14 +448,14 @@ namespace IXLELIN
             this.label23.TabIndex = 10;
             this.label23.Text = "Model";
             // 
-            // textBox1_4G_MODEL
+            // textBox_4G_MODEL
             // 
-            this.textBox1_4G_MODEL.Enabled = false;
-            this.textBox1_4G_MODEL.Location = new System.Drawing.Point(165, 158);
-            this.textBox1_4G_MODEL.Name = "textBox1_4G_MODEL";
-            this.textBox1_4G_MODEL.Size = new System.Drawing.Size(180, 22);
-            this.textBox1_4G_MODEL.TabIndex = 11;
-            this.textBox1_4G_MODEL.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.textBox_4G_MODEL.Enabled = false;
+            this.textBox_4G_MODEL.Location = new System.Drawing.Point(165, 158);
+            this.textBox_4G_MODEL.Name = "textBox_4G_MODEL";
+            this.textBox_4G_MODEL.Size = new System.Drawing.Size(180, 22);
+            this.textBox_4G_MODEL.TabIndex = 11;
+            this.textBox_4G_MODEL.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label24
             // 
@@ -1007,7 +1007,7 @@ namespace IXLELIN
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.TextBox textBox_4G_FUNC;
         private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.TextBox textBox1_4G_MODEL;
+        private System.Windows.Forms.TextBox textBox_4G_MODEL;
         private System.Windows.Forms.Label label24;
         private System.Windows.Forms.TextBox textBox_4G_MANU;
         private System.Windows.Forms.Label label25;

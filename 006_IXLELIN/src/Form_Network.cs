@@ -702,7 +702,7 @@ namespace IXLELIN
                 // Reset all data
                 textBox_4G_IMEI.Text = "";
                 textBox_4G_MANU.Text = "";
-                textBox1_4G_MODEL.Text = "";
+                textBox_4G_MODEL.Text = "";
                 textBox_4G_REVS.Text = "";
                 textBox_4G_FUNC.Text = "";
                 textBox_4G_NMODE.Text = "";
@@ -820,11 +820,11 @@ namespace IXLELIN
 
                     if (m_str4G_MODEL == null)
                     {
-                        textBox1_4G_MODEL.Text = "Unknown";
+                        textBox_4G_MODEL.Text = "Unknown";
                     }
                     else
                     {
-                        textBox1_4G_MODEL.Text = m_str4G_MODEL;
+                        textBox_4G_MODEL.Text = m_str4G_MODEL;
                     }
 
                     if (m_str4G_REVS == null)
@@ -1074,11 +1074,11 @@ namespace IXLELIN
 
                     if (m_str4G_MODEL == null)
                     {
-                        textBox1_4G_MODEL.Text = "Unknown";
+                        textBox_4G_MODEL.Text = "Unknown";
                     }
                     else
                     {
-                        textBox1_4G_MODEL.Text = m_str4G_MODEL;
+                        textBox_4G_MODEL.Text = m_str4G_MODEL;
                     }
 
                     if (m_str4G_REVS == null)

@@ -57,7 +57,7 @@ namespace IXLELIN.Tests
             Assert.Equal(long.Parse(Text("textBox_4G_rxByte")), 300 * long.Parse(Text("textBox_4G_rxPackets")));
             Assert.Equal("860000000000017", Text("textBox_4G_IMEI"));
             Assert.Equal("STANDIN", Text("textBox_4G_MANU"));
-            Assert.Equal("EC25-SIM", Text("textBox1_4G_MODEL"));
+            Assert.Equal("EC25-SIM", Text("textBox_4G_MODEL"));
             Assert.Equal("EC25EFAR06A01M4G", Text("textBox_4G_REVS"));
             Assert.Equal("Full functionality", Text("textBox_4G_FUNC"));
             Assert.Equal("AUTO", Text("textBox_4G_NMODE"));
