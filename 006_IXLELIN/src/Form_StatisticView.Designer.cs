@@ -60,7 +60,7 @@ namespace IXLELIN
             this.toolStripButton_Sort.Name = "toolStripButton_Sort";
             this.toolStripButton_Sort.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton_Sort.Text = "toolStripButton1";
-            this.toolStripButton_Sort.CheckedChanged += new System.EventHandler(this.toolStripButton1_CheckedChanged);
+            this.toolStripButton_Sort.CheckedChanged += new System.EventHandler(this.toolStripButton_Sort_CheckedChanged);
             this.toolStripButton_Sort.Click += new System.EventHandler(this.toolStripButton_Sort_Click);
             // 
             // toolStripSeparator1

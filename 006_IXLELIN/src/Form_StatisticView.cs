@@ -414,7 +414,7 @@ namespace IXLELIN
             dataGridView_SolutionResult.AutoGenerateColumns = true;
         }
 
-        private void toolStripButton1_CheckedChanged(object sender, EventArgs e)
+        private void toolStripButton_Sort_CheckedChanged(object sender, EventArgs e)
         {
         }
 
