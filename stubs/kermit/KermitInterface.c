@@ -1,5 +1,5 @@
 /* KermitInterface.c - a stand-in for KermitInterface.dll, the Windows-only native library that
- * 004_KermitProtocol/src/Kermit.cs imports (not available here). It has the seven
+ * KermitProtocol/Kermit.cs imports (not available here). It has the seven
  * SIO_Interface_* entry points and hands each transfer to Debian's gkermit, run with the serial
  * device as its stdin and stdout.
  *
