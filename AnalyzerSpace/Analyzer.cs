@@ -274,7 +274,7 @@ namespace AnalyzerSpace
             {
                 if (m_byteFileData[i] == 0xB5 && i + 1 < m_byteFileData.Length && m_byteFileData[i + 1] == 0x62)
                 {
-                    int nStartIndex = (int)i;
+                    int nStartIndex = i;
                     // The end index is not used, so the scan continues at the next byte even
                     // inside a binary frame.
                     ParserBinary(nStartIndex, out int nEndIndex);
@@ -289,7 +289,7 @@ namespace AnalyzerSpace
                     // in GGA matches.
                     if (string.Compare(strHeader, 2, @"GGA", 0, 3) == 0)
                     {
-                        int nStartIndex = (int)i;
+                        int nStartIndex = i;
                         int nEndIndex = 0;
                         ParserGPGGA(nStartIndex, out nEndIndex);
                         // Jumps to the end of the sentence; the loop's i++ then moves one past it.
@@ -300,7 +300,7 @@ namespace AnalyzerSpace
                     else if (string.Compare(strHeader, 0, @"PLCS", 0, 4) == 0)
                     {
                         nTempPLCS++;
-                        int nStartIndex = (int)i;
+                        int nStartIndex = i;
                         int nEndIndex = 0;
                         ParserPLCS(nStartIndex, out nEndIndex);
                         i = nEndIndex;
