@@ -253,7 +253,7 @@ namespace AnalyzerSpace
             plcs.Clear();
             gpgga.Clear();
             binary.Clear();
-            ParserAsync();
+            Parser();
         }
         #endregion
 
@@ -261,7 +261,7 @@ namespace AnalyzerSpace
         /// The method runs synchronously to completion, and callers such
         /// as LoadCompareFile rely on that to read the parsed results afterwards.
         /// </summary>
-        public void ParserAsync()
+        public void Parser()
         {
             nTempGPGGA = 0;
             nTempPLCS = 0;
@@ -396,7 +396,7 @@ namespace AnalyzerSpace
             plcs.Clear();
             gpgga.Clear();
             binary.Clear();
-            ParserAsync();
+            Parser();
             GatherTimeline();
             switch (nSrcIndex)
             {
