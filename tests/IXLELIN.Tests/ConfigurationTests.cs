@@ -25,8 +25,7 @@ namespace IXLELIN.Tests
         {
             m_Receiver = receiver;
             // Apply pauses and resumes the main window's command loop; the tests share one, kept paused.
-            if (FormDataSingleton.Instance.form_Main_DockPanel == null)
-                new Form_Main_DockPanel().PauseRunning();
+            Receiver.MainWindow();
         }
 
         public void Dispose()

@@ -107,8 +107,7 @@ namespace IXLELIN.Tests
         public void HeaderBoxChecksEveryFileAndAClickOnARowUnchecksIt()
         {
             Serve(new[] { "A.log", "B.log", "C.log" }.ToDictionary(s => s, s => new byte[10]));
-            if (FormDataSingleton.Instance.form_Main_DockPanel == null)
-                new Form_Main_DockPanel().PauseRunning();
+            Receiver.MainWindow();
             using (Form_Datalog form = new Form_Datalog())
             {
                 form.Show();

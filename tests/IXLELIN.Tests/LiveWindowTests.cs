@@ -29,9 +29,7 @@ namespace IXLELIN.Tests
         {
             m_Receiver = receiver;
             m_Runner = receiver.Runner;
-            if (FormDataSingleton.Instance.form_Main_DockPanel == null)
-                new Form_Main_DockPanel().PauseRunning();
-            m_Main = FormDataSingleton.Instance.form_Main_DockPanel;
+            m_Main = Receiver.MainWindow();
         }
 
         private static bool Pump(Func<bool> condition, int nMilliseconds = 8000) => Receiver.Pump(condition, nMilliseconds);

@@ -60,6 +60,17 @@ namespace IXLELIN.Tests
             return WaitFor(() => { System.Windows.Forms.Application.DoEvents(); return condition(); }, nMilliseconds);
         }
 
+        /// <summary>
+        /// The main window the windows report to when they close, made once and shared by the tests, its command
+        /// loop paused (a test that needs the queued queries lets it run).
+        /// </summary>
+        public static Form_Main_DockPanel MainWindow()
+        {
+            if (FormDataSingleton.Instance.form_Main_DockPanel == null)
+                new Form_Main_DockPanel().PauseRunning();
+            return FormDataSingleton.Instance.form_Main_DockPanel;
+        }
+
         /// <summary>Stops ("STOP") or continues ("CONT") the stand-in, as a receiver that goes quiet and comes back.</summary>
         public void Signal(string strSignal) => Process.Start("kill", "-" + strSignal + " " + m_Process.Id).WaitForExit();
 
