@@ -559,9 +559,9 @@ namespace DataHandlerSpace
                     }
                     else if (strBitValue == "4")
                     {
-                        myBA[BitOffset] = true;
+                        myBA[BitOffset] = false;
                         myBA[BitOffset + 1] = false;
-                        myBA[BitOffset + 2] = false;
+                        myBA[BitOffset + 2] = true;
                     }
                     else if (strBitValue == "5")
                     {
@@ -822,6 +822,7 @@ namespace DataHandlerSpace
                 public void ParserPayload(string strPayload)
                 {
                     this.strPayload = strPayload;
+                    list_ConfigBlocks.Clear();
                     msgVer = parser.ParserByte(strPayload, 0, 1, "U");
                     numConfigBlocks = parser.ParserByte(strPayload, 3, 1, "U");
 
@@ -917,7 +918,7 @@ namespace DataHandlerSpace
                         {
                             if (strCtrl == "0020")
                             {
-                                valueUnitFlagBit.Value = "0";
+                                valueUnitFlagBit.Value = "1";
                             }
                             else if (strCtrl == "0000")
                             {
@@ -928,7 +929,7 @@ namespace DataHandlerSpace
                         {
                             if (strCtrl == "0080")
                             {
-                                valueUnitFlagBit.Value = "0";
+                                valueUnitFlagBit.Value = "1";
                             }
                             else if (strCtrl == "0000")
                             {
@@ -940,8 +941,6 @@ namespace DataHandlerSpace
                         configBlock.enable = valueUnitEnableBit;
                         configBlock.sigCfgMask = valueUnitFlagBit;
 
-                        // Blocks are appended without clearing, so parsing twice keeps the blocks
-                        // from both calls.
                         list_ConfigBlocks.Add(configBlock); // 解析payload得到的flags分别解析，添加到指定list
                     }
                 }
@@ -3715,9 +3714,8 @@ namespace DataHandlerSpace
             /// </summary>
             /// #####################################################################
             // MODEL GET
-            //   Expected Run–Time–Ack  0501 3601 CF
-            //   Expected Run–Time-NACK 0500 3600 CE
-            //   Expected Run–Time-NACK 0500 3601 CC
+            //   Expected Run–Time–Ack  0501 FE01
+            //   Expected Run–Time-NACK 0500 FE01
             public class MODEL_GET_Payload
             {
                 public bool bDataRefresh = new bool(); // 标记是否能够刷新
@@ -3739,8 +3737,7 @@ namespace DataHandlerSpace
                     int.TryParse(valueUnit_ID.Value, out nID);
                     string strCommondID = nID.ToString("X2");
 
-                    // Matches the same class and ID as LORA-GETSET.
-                    if (strCommondClass == "33" && strCommondID == "01")
+                    if (strCommondClass == "FE" && strCommondID == "01")
                     {
                         if (strClass == "05" && strID == "01")
                         {

@@ -21,7 +21,7 @@ namespace IXLELIN.Tests
         }
 
         [Fact]
-        public void RtkAdvReplyIsWrittenBackAsReceived()
+        public void RtkAdvAndRtkIoRepliesAreWrittenBackAsReceived()
         {
             // update 10, inrfmt 12, inbfmt 11, navsys 0x003F, dgnssMode 10, minElev -10.
             byte[] payload = { 0x01, 0x0A, 0x00, 0x03, 0x0C, 0x0B, 0x3F, 0x00, 0x0A, 0x23, 0x02, 0xF6, 0x10, 0x27,
@@ -36,6 +36,22 @@ namespace IXLELIN.Tests
             Assert.Equal("-10", data.payloadData.minElev.Value);
             data.payloadData.MergerPayload();
             Assert.Equal(BitConverter.ToString(payload).Replace("-", ""), data.payloadData.strPayload);
+
+            // Input and output type 4 (three-bit fields), port 2101, address 203.0.113.20.
+            byte[] payloadIo = new byte[108];
+            payloadIo[0] = 0x24;
+            payloadIo[6] = 0x35; payloadIo[7] = 0x08;
+            payloadIo[8] = 20; payloadIo[9] = 113; payloadIo[10] = 0; payloadIo[11] = 203;
+            runner = Registered();
+            Runner.Data_CFG_RTKIO dataIo = null;
+            runner.runner_CFG_RTKIO_EventArgs += (s, e) => dataIo = e.m_data;
+
+            runner.Debug(Frames.Ubx(0x06, 0xC2, payloadIo));
+            runner.Runner_Unregister(false);
+
+            Assert.Equal("4", dataIo.payloadData.inbtype.Value);
+            dataIo.payloadData.MergerPayload();
+            Assert.Equal(BitConverter.ToString(payloadIo).Replace("-", ""), dataIo.payloadData.strPayload);
         }
 
         [Fact]
