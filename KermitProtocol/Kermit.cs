@@ -41,10 +41,8 @@ namespace KermitProtocol
         /// </summary>
         public int OpenCom(int port)
         {
-            // The native result is ignored, so callers always get 0 even when the port fails to
-            // open.
-            SIO_Interface_OpenCom(port);
-            return 0;
+            // The native result: 0 when the port opened.
+            return SIO_Interface_OpenCom(port);
         }
 
         /// <summary>
@@ -59,19 +57,21 @@ namespace KermitProtocol
         /// <summary>
         ///  Change working directory
         /// </summary>
-        private void SetCurrnetDir(string strPath)
+        private bool SetCurrnetDir(string strPath)
         {
-            // Only a missing directory is caught; other path errors such as an invalid or
-            // unauthorised path propagate to the caller.
+            // Only a missing directory is caught, and returns false; other path errors such as an
+            // invalid or unauthorised path propagate to the caller.
             try
             {
                 // The working directory is process-wide, so this affects every thread, including a
                 // transfer still running in the background.
                 System.IO.Directory.SetCurrentDirectory(strPath);
+                return true;
             }
             catch (System.IO.DirectoryNotFoundException e)
             {
                 Console.WriteLine("The specified directory does not exist. {0}", e);
+                return false;
             }
         }
 
@@ -81,7 +81,10 @@ namespace KermitProtocol
         public int SendFile(int port, string strPath, string strFileName)
         {
             // Before sending, set Current Directory to sending file's directory.
-            SetCurrnetDir(strPath);
+            if (!SetCurrnetDir(strPath))
+            {
+                return -1;
+            }
 
             // Set TX setting
             SIO_Interface_SetTxSetting(strFileName);
@@ -104,7 +107,10 @@ namespace KermitProtocol
         public int ReceiveFile(string strPath)
         {
             // Before receiving, set Current Directory to receiving directory.
-            SetCurrnetDir(strPath);
+            if (!SetCurrnetDir(strPath))
+            {
+                return -1;
+            }
 
             // Run ReceiveFile asynchronously
             Task.Run(() => {
@@ -162,9 +168,9 @@ namespace KermitProtocol
             long Rx_flen = 0;
             long Rx_recvlen = 0;
             int Rx_buflen = 0;
-            // The builder is created with default capacity and its contents are discarded; the
-            // call is made only for its abort side effect.
-            StringBuilder Rx_FileName = new StringBuilder();
+            // The builder has room for the name the native side writes, as GetReceiveStatus's
+            // callers give; its contents are discarded, the call is made for its abort side effect.
+            StringBuilder Rx_FileName = new StringBuilder(256);
             int Rx_Ret = 0;
 
             SIO_Interface_GetRxStatus(bUserAbort, ref Rx_flen, ref Rx_recvlen, ref Rx_buflen, Rx_FileName, ref Rx_Ret);

@@ -156,8 +156,7 @@ int SIO_Interface_GetRxStatus(int bUserAbort, long long *Rx_flen, long long *Rx_
     *Rx_flen = flen;
     *Rx_recvlen = name[0] && stat(path, &st) == 0 ? st.st_size : 0;
     *Rx_buflen = 0;
-    if (!bUserAbort)                       /* Kermit.ReceiveAbort passes a default-size buffer */
-        strcpy(Rx_FileName, name);
+    strcpy(Rx_FileName, name);
     *Rx_Ret = ret;
     return 0;
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using KermitProtocol;
 using RunnerSpace;
 using Xunit;
 
@@ -146,6 +147,17 @@ namespace IXLELIN.Tests
             foreach (var file in files)
                 Assert.Equal(file.Value, File.ReadAllBytes(Path.Combine(strFolder, file.Key)));
             Assert.Equal(2, Usage()[1]);
+        }
+
+        [Fact]
+        public void KermitRefusesALineThatDoesNotOpenAndAFolderThatDoesNotExist()
+        {
+            Kermit kermit = new Kermit();
+            Environment.SetEnvironmentVariable("KERMIT_DEVICE", "/dev/no-such-line");
+            Assert.NotEqual(0, kermit.OpenCom(0));
+            Environment.SetEnvironmentVariable("KERMIT_DEVICE", Receiver.Link);
+
+            Assert.NotEqual(0, kermit.ReceiveFile(Path.Combine(Path.GetTempPath(), "no-such-folder")));
         }
     }
 
