@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -190,11 +191,11 @@ namespace AnalyzerSpace
 
             Position position = new Position();
             // Field 1 is skipped. Fields that fail TryParse are left at 0, which counts as the
-            // "fix unavailable" quality.
+            // "fix unavailable" quality. NMEA numbers use '.' whatever the user's culture.
             position.dtPosTime = utility.DateTimeTransfer_MS(dtDate, strSplit[2]);
-            Double.TryParse(strSplit[3], out position.yaw);
-            Double.TryParse(strSplit[4], out position.pitch);
-            Double.TryParse(strSplit[5], out position.baselen);
+            Double.TryParse(strSplit[3], NumberStyles.Float, CultureInfo.InvariantCulture, out position.yaw);
+            Double.TryParse(strSplit[4], NumberStyles.Float, CultureInfo.InvariantCulture, out position.pitch);
+            Double.TryParse(strSplit[5], NumberStyles.Float, CultureInfo.InvariantCulture, out position.baselen);
             Int32.TryParse(strSplit[6], out position.quality);
             Int32.TryParse(strSplit[7].Split('*')[0], out position.numSV);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
 using System.Threading;
@@ -127,7 +128,7 @@ namespace AnalyzerSpace
         public double LatLonTransfer(string strNumber,string strSign)
         {
             double dDouble;
-            if (!double.TryParse(strNumber,out dDouble))
+            if (!double.TryParse(strNumber, NumberStyles.Float, CultureInfo.InvariantCulture, out dDouble))
             {
                 return -999.999;
             }
@@ -149,12 +150,12 @@ namespace AnalyzerSpace
         public double HeiTransfer(string strSeaLevel,string strGeoid)
         {
             double dSeaLevel;
-            if (!double.TryParse(strSeaLevel,out dSeaLevel))
+            if (!double.TryParse(strSeaLevel, NumberStyles.Float, CultureInfo.InvariantCulture, out dSeaLevel))
             {
                 dSeaLevel = 0;
             }
             double dGeoid;
-            if (!double.TryParse(strGeoid, out dGeoid))
+            if (!double.TryParse(strGeoid, NumberStyles.Float, CultureInfo.InvariantCulture, out dGeoid))
             {
                 dGeoid = 0;
             }

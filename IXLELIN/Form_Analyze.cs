@@ -590,10 +590,10 @@ namespace IXLELIN
                 // Always and OnMarkerLeave sets it back to Never.
                 marker.ToolTipMode = MarkerTooltipMode.Never;
                 // Lat and Lon are written with 8 decimals and parsed back into m_TrackPoint on
-                // click.
-                marker.ToolTipText = str + ",Time:" + status.m_dicPosition_WithoutInvalid.ElementAt(i).Value.dtPosTime.ToString("yyyy/MM/dd HH:mm:ss.fff")
-                                             + ",Lat:" + status.m_dicPosition_WithoutInvalid.ElementAt(i).Value.dLat.ToString("000.00000000")
-                                             + ",Lon:" + status.m_dicPosition_WithoutInvalid.ElementAt(i).Value.dLon.ToString("000.00000000");
+                // click. The invariant culture keeps '/', ':' and '.' whatever the user's culture.
+                marker.ToolTipText = str + ",Time:" + status.m_dicPosition_WithoutInvalid.ElementAt(i).Value.dtPosTime.ToString("yyyy/MM/dd HH:mm:ss.fff", CultureInfo.InvariantCulture)
+                                             + ",Lat:" + status.m_dicPosition_WithoutInvalid.ElementAt(i).Value.dLat.ToString("000.00000000", CultureInfo.InvariantCulture)
+                                             + ",Lon:" + status.m_dicPosition_WithoutInvalid.ElementAt(i).Value.dLon.ToString("000.00000000", CultureInfo.InvariantCulture);
 
                 markers.Markers.Add(marker);
             }
@@ -696,8 +696,8 @@ namespace IXLELIN
 
             Double dLat;
             Double dLon;
-            Double.TryParse(strArray[2].Split(':')[1], out dLat);
-            Double.TryParse(strArray[3].Split(':')[1], out dLon);
+            Double.TryParse(strArray[2].Split(':')[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dLat);
+            Double.TryParse(strArray[3].Split(':')[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dLon);
 
             // The parse format uses '/' and ':' separators to match the text written in
             // DrawPoints.
@@ -783,7 +783,7 @@ namespace IXLELIN
                 // lengths never widen it.
                 if (position_fix == 4)
                 {
-                    Double baselen = Convert.ToDouble(word[5]);
+                    Double baselen = Convert.ToDouble(word[5], CultureInfo.InvariantCulture);
 
                     if (baselen < m_MinBaselen)
                     {

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using AnalyzerSpace;
 using GMap.NET.WindowsForms;
@@ -166,30 +168,34 @@ namespace IXLELIN.Tests
             return form;
         }
 
-        [Fact]
-        public void MapCentresOnTheFirstFixedPosition()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("de-DE")]   // a comma for the decimal point and '.' between the date's parts
+        public void MapCentresOnTheFirstFixAndAClickOnAMarkerWithoutNavMessagesEmptiesTheTabs(string strCulture)
         {
-            using (Form_Analyze form = LoadForm())
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(strCulture);
+            try
             {
-                GMap.NET.PointLatLng centre = Reflect.Field<GMapControl>(form, "gMapControl1").Position;
-                Assert.Equal(25.064, centre.Lat, 6);
-                Assert.Equal(121.704, centre.Lng, 6);
+                using (Form_Analyze form = LoadForm())
+                {
+                    GMap.NET.PointLatLng centre = Reflect.Field<GMapControl>(form, "gMapControl1").Position;
+                    Assert.Equal(25.064, centre.Lat, 6);
+                    Assert.Equal(121.704, centre.Lng, 6);
+
+                    var markers = Reflect.Field<GMapOverlay>(form, "markers").Markers;
+                    Func<string, DataTable> tab = name => (DataTable)Reflect.Field<DataGridView>(form, "dataGridView_" + name).DataSource;
+
+                    Reflect.Call(form, "gMapControl1_OnMarkerClick", markers[0], null);
+                    Assert.All(new[] { "NAV_PVT", "NAV_STATUS", "NAV_SATB" }, name => Assert.NotEmpty(tab(name).Rows));
+
+                    Reflect.Call(form, "gMapControl1_OnMarkerClick", markers[1], null);
+                    Assert.All(new[] { "NAV_PVT", "NAV_STATUS", "NAV_SATB" }, name => Assert.Empty(tab(name).Rows));
+                }
             }
-        }
-
-        [Fact]
-        public void ClickOnAMarkerWithoutNavMessagesEmptiesTheTabs()
-        {
-            using (Form_Analyze form = LoadForm())
+            finally
             {
-                var markers = Reflect.Field<GMapOverlay>(form, "markers").Markers;
-                Func<string, DataTable> tab = name => (DataTable)Reflect.Field<DataGridView>(form, "dataGridView_" + name).DataSource;
-
-                Reflect.Call(form, "gMapControl1_OnMarkerClick", markers[0], null);
-                Assert.All(new[] { "NAV_PVT", "NAV_STATUS", "NAV_SATB" }, name => Assert.NotEmpty(tab(name).Rows));
-
-                Reflect.Call(form, "gMapControl1_OnMarkerClick", markers[1], null);
-                Assert.All(new[] { "NAV_PVT", "NAV_STATUS", "NAV_SATB" }, name => Assert.Empty(tab(name).Rows));
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }
