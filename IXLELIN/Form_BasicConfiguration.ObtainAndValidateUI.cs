@@ -317,10 +317,13 @@ namespace IXLELIN
                     return false;
                 }
                 double value = 0;
-                // The TryParse result is ignored, so text that does not parse is checked as 0:
-                // with limits -90 to 90 it passes, with limits 1 to 10 it fails as "should bigger
-                // than 1".
-                double.TryParse(strValue, out value);
+                // Text that is not a number fails like an empty field.
+                if (!double.TryParse(strValue, out value))
+                {
+                    textbox.BackColor = System.Drawing.Color.Red;
+                    richTextBox_ConfigMessage_AppendText("<<Warning>>" + strFieldName + " format is not correct", System.Drawing.Color.Red);
+                    return false;
+                }
                 // Both limits are inclusive: a value equal to HighLimit or LowLimit passes. Only
                 // one of the two warnings can appear per field.
                 if (value > HighLimit)
@@ -394,10 +397,9 @@ namespace IXLELIN
                 {
                     textbox.BackColor = System.Drawing.SystemColors.Window;
                     int value = 0;
-                    // Only the upper bound is checked: empty or non-numeric text parses to 0 and
-                    // passes, and a negative number also passes.
-                    int.TryParse(strValue, out value);
-                    if (value > 65535)
+                    // Only the upper bound is checked: empty text parses to 0 and passes, and a
+                    // negative number also passes; other text that is not a number fails.
+                    if ((!int.TryParse(strValue, out value) && strValue != "") || value > 65535)
                     {
                         textbox.BackColor = System.Drawing.Color.Red;
                         richTextBox_ConfigMessage_AppendText("<<Warning>>" + strFieldName + " numbers is not bigger than 65535\n",
@@ -926,6 +928,11 @@ namespace IXLELIN
             {
                 string strMethodName = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 ExceptionLog.Instance.WriteLog(strMethodName, Error.Message, Error.StackTrace, true);
+                // The button, the cursor and the paused receiver are given back as after an apply.
+                button_Apply_Config.Text = "Apply";
+                button_Apply_Config.Enabled = true;
+                this.UseWaitCursor = false;
+                FormDataSingleton.Instance.form_Main_DockPanel?.ContinueRunning();
             }
         }
 

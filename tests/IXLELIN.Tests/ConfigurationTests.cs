@@ -100,7 +100,7 @@ namespace IXLELIN.Tests
             BitConverter.ToInt32(Enumerable.Range(nOffset, 4).Select(i => Convert.ToByte(strPayload.Substring(i * 2, 2), 16)).ToArray(), 0);
 
         [Fact]
-        public void BaseIsWrittenWithItsPositionAndServerAndReadBackAfterReopeningButNotWithAThreePartOrNegativeAddress()
+        public void BaseIsWrittenWithItsPositionAndServerAndReadBackAfterReopeningButNotWithABadAddressLatitudeOrPort()
         {
             int nRoleAcks = 0;
             EventHandler<Runner.Runner_CFG_ROL_ExeResult_EventArgs> onRole = (s, e) => nRoleAcks++;
@@ -123,6 +123,17 @@ namespace IXLELIN.Tests
                 TextBox address = Reflect.Field<TextBox>(form, "textBox_Base_Post0_Address");
                 RichTextBox message = Reflect.Field<RichTextBox>(form, "richTextBox_ConfigMessage");
                 Button apply = Reflect.Field<Button>(form, "button_Apply_Config");
+
+                TextBox lat = Reflect.Field<TextBox>(form, "textBox_Base_BasePosition_Lat");
+                TextBox port = Reflect.Field<TextBox>(form, "textBox_Base_Post0_Port");
+                lat.Text = "24.1x";
+                port.Text = "21x1";
+                Assert.Null(ClickApply(apply));
+                Assert.Equal(Color.Red, lat.BackColor);
+                Assert.Equal(Color.Red, port.BackColor);
+                Assert.Equal(0, nRoleAcks);
+                lat.Text = "24.1234567";
+                port.Text = "2101";
 
                 address.Text = "203.0.113";
                 Assert.Null(ClickApply(apply));
