@@ -67,18 +67,20 @@ namespace AnalyzerSpace
         }
         public void MapDataTime2Tow()
         {
-
-            Int32.TryParse(Log_NAV_PVT.year.Value, out int nYear);
-            Int32.TryParse(Log_NAV_PVT.month.Value, out int nMonth);
-            Int32.TryParse(Log_NAV_PVT.day.Value, out int nDay);
-            Int32.TryParse(Log_NAV_PVT.hour.Value, out int nHour);
-            Int32.TryParse(Log_NAV_PVT.min.Value, out int nMin);
-            Int32.TryParse(Log_NAV_PVT.sec.Value, out int nSec);
+            // One read of the field, so the time and the iTOW come from the same payload while
+            // Parser goes on replacing it.
+            var payload = Log_NAV_PVT;
+            Int32.TryParse(payload.year.Value, out int nYear);
+            Int32.TryParse(payload.month.Value, out int nMonth);
+            Int32.TryParse(payload.day.Value, out int nDay);
+            Int32.TryParse(payload.hour.Value, out int nHour);
+            Int32.TryParse(payload.min.Value, out int nMin);
+            Int32.TryParse(payload.sec.Value, out int nSec);
 
             // Throws if the payload's date fields fail to parse: TryParse leaves them at 0, and
             // month 0 or day 0 is out of range.
             DateTime dateTime = new DateTime(nYear, nMonth, nDay, nHour, nMin, nSec);
-            m_Status.Tow_AddorUpdate(dateTime, Log_NAV_PVT.iTOW.Value);
+            m_Status.Tow_AddorUpdate(dateTime, payload.iTOW.Value);
         }
 
         public void Clear()
